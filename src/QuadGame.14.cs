@@ -1079,9 +1079,9 @@ public partial class QuadGame : MonoBehaviour
         if (destination < 0 || slot < 0)
             return false;
 
-        if (destination % 4 >= board.Length || destination / 4 >= board[destination % 4].Length)
+        if (destination % 4 >= board.Count || destination / 4 >= board[destination % 4].Count)
             return false;
 
-        return slot < fHand.Length && slot < fCardBacks.Length;
+        return slot < fHand.Count && slot < fCardBacks.Count;
     }
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using NetworkData;
 
 namespace Globals {
 	public class Global:MonoBehaviour {
