@@ -70,8 +70,12 @@ public static class ButtonPrompts {
 	}
 	
 	/// <summary>
-	/// Has an empty body; calling it has no effect.
+	/// Loads the prompt sprites through Setup on the first call and sets init; later calls do nothing.
 	/// </summary>
 	public static void Scan(){
+		if (!init){
+			Setup();
+			init = true;
+		}
 	}
 }

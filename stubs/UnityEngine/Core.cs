@@ -89,12 +89,16 @@ namespace UnityEngine {
 			}
 		}
 
+		/// <summary>Finds the component without adding one.</summary>
+		public bool TryGetComponent<T>(out T component) where T : Component {
+			component = (T)components.Find(c => c is T);
+			return component != null;
+		}
+
 		/// <summary>Finds the component, or adds one where the scene would have had it.</summary>
 		public T GetComponent<T>() where T : Component {
-			foreach (Component c in components) {
-				if (c is T t) {
-					return t;
-				}
+			if (TryGetComponent(out T found)) {
+				return found;
 			}
 			return (T)AddComponent(typeof(T) == typeof(Transform) ? typeof(RectTransform) : typeof(T));
 		}

@@ -19,27 +19,25 @@ namespace UnityEngine {
 	/// next, as a key is; an axis holds its value for one frame.
 	/// </summary>
 	public static class Input {
-		static HashSet<string> held = new HashSet<string>(), up = new HashSet<string>(), next = new HashSet<string>();
-		static Dictionary<string, float> axes = new Dictionary<string, float>(), nextAxes = new Dictionary<string, float>();
-		static bool started;
+		static HashSet<string> held = new HashSet<string>(), up = new HashSet<string>();
+		static Dictionary<string, float> axes = new Dictionary<string, float>();
 
-		public static void Press(string button) { next.Add(button); }
+		/// <summary>Held in the coming frame, released in the one after.</summary>
+		public static void Press(string button) { held.Add(button); }
 
-		public static void Click(int mouse) { next.Add("mouse" + mouse); }
+		public static void Click(int mouse) { held.Add("mouse" + mouse); }
 
-		public static void SetAxis(string axis, float value) { nextAxes[axis] = value; }
+		/// <summary>Holds the value for the coming frame.</summary>
+		public static void SetAxis(string axis, float value) { axes[axis] = value; }
 
 		internal static void Clear() {
-			held.Clear(); up.Clear(); next.Clear(); axes.Clear(); nextAxes.Clear();
+			held.Clear(); up.Clear(); axes.Clear();
 		}
 
-		/// <summary>What was held is released; what was pressed since is now held.</summary>
 		internal static void NextFrame() {
 			up = held;
-			held = next;
-			next = new HashSet<string>();
-			axes = nextAxes;
-			nextAxes = new Dictionary<string, float>();
+			held = new HashSet<string>();
+			axes.Clear();
 		}
 
 		public static bool GetButton(string name) { return held.Contains(name); }

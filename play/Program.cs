@@ -1,0 +1,101 @@
+// The start: plays the engine's part. It builds the scene, runs the frame loop, takes typed
+// commands from standard input and prints what the screen shows.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.Networking;
+using UnityEngine.UI;
+
+public static class Program {
+	const string Help = "commands: a, b, up, down, left, right, click, rclick, hover N, card N, skill, wait N, peer deck C0 .. C9 CHAR, peer play SLOT POS ID, quit";
+
+	/// <summary>Frames run after each command, for the game to take it and settle.</summary>
+	const int SettleFrames = 30;
+
+	static readonly Dictionary<Text, string> shown = new Dictionary<Text, string>();
+	static readonly Dictionary<GameObject, bool> panels = new Dictionary<GameObject, bool>();
+
+	public static int Main() {
+		// The version file is looked up on this machine.
+		Globals.Global.verC = Environment.GetEnvironmentVariable("QUAD_VERSION_URL") ?? "http://127.0.0.1:8000/ver.txt";
+		QuadGame game = SceneBuilder.Start();
+		Console.WriteLine(Help);
+		Run(SettleFrames);
+		string line;
+		while (!Engine.quitRequested && (line = Console.ReadLine()) != null) {
+			if (line.Trim().Length > 0) {
+				Console.WriteLine("> " + line.Trim());
+				if (!Command(line)) {
+					Console.WriteLine(Help);
+				}
+			}
+		}
+		return 0;
+	}
+
+	/// <summary>Waits out the game's debounce, applies one typed command and runs the frames that follow.</summary>
+	public static bool Command(string line) {
+		string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		QuadGame game = SceneBuilder.Game;
+		int n = w.Length > 1 && int.TryParse(w[1], out int v) ? v : 0;
+		for (int i = 0; i < 60 && (game.inputTime > 0 || game.cardMenu.inputTime > 0 || game.pauseTime > 0); i++) {
+			Run(1);
+		}
+		switch (w[0]) {
+		case "a": Input.Press("btnA"); break;
+		case "b": Input.Press("btnB"); break;
+		case "up": Input.SetAxis("Vertical", -1f); break;
+		case "down": Input.SetAxis("Vertical", 1f); break;
+		case "left": Input.SetAxis("Horizontal", -1f); break;
+		case "right": Input.SetAxis("Horizontal", 1f); break;
+		case "click": Input.Click(0); break;
+		case "rclick": Input.Click(1); break;
+		case "hover": game.OnPointerSquare(n); break;
+		case "card": game.OnPointerEnter(game.pCards[n]); break;
+		case "skill": game.OnSkillName(0); break;
+		case "wait": Run(n); return true;
+		case "quit": Engine.quitRequested = true; return true;
+		default: return false;
+		}
+		Run(SettleFrames);
+		return true;
+	}
+
+	/// <summary>Runs frames, then prints each visible text that is new or changed.</summary>
+	public static void Run(int frames) {
+		for (int i = 0; i < frames && !Engine.quitRequested; i++) {
+			Engine.Frame();
+		}
+		HashSet<Text> visible = new HashSet<Text>();
+		foreach (Transform root in Engine.Roots) {
+			GameObject go = root.gameObject;
+			if (panels.TryGetValue(go, out bool was) && was != go.activeSelf) {
+				Console.WriteLine("[" + (go.activeSelf ? "shows" : "hides") + "] " + go.name);
+			}
+			panels[go] = go.activeSelf;
+			Print(root, visible);
+		}
+		foreach (Text t in new List<Text>(shown.Keys)) {
+			if (!visible.Contains(t)) {
+				shown.Remove(t);
+			}
+		}
+	}
+
+	static void Print(Transform t, HashSet<Text> visible) {
+		if (!t.gameObject.activeSelf) {
+			return;
+		}
+		if (t.gameObject.TryGetComponent(out Text text) && text.enabled && !string.IsNullOrEmpty(text.text)) {
+			visible.Add(text);
+			if (!shown.TryGetValue(text, out string was) || was != text.text) {
+				shown[text] = text.text;
+				Console.WriteLine(t.Path + ": " + text.text);
+			}
+		}
+		foreach (Transform child in t.Children) {
+			Print(child, visible);
+		}
+	}
+}
