@@ -15,6 +15,7 @@ public static class Program {
 
 	static readonly Dictionary<Text, string> shown = new Dictionary<Text, string>();
 	static readonly Dictionary<GameObject, bool> panels = new Dictionary<GameObject, bool>();
+	static string board = "";
 
 	public static int Main() {
 		// The version file is looked up on this machine.
@@ -39,7 +40,7 @@ public static class Program {
 		string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		QuadGame game = SceneBuilder.Game;
 		int n = w.Length > 1 && int.TryParse(w[1], out int v) ? v : 0;
-		for (int i = 0; i < 60 && (game.inputTime > 0 || game.cardMenu.inputTime > 0 || game.pauseTime > 0); i++) {
+		for (int i = 0; i < 60 && (game.inputTime > 0 || game.pauseTime > 0 || game.pauseForCompare || (game.cardMenu.list.frame.activeSelf && game.cardMenu.inputTime > 0)); i++) {
 			Run(1);
 		}
 		switch (w[0]) {
@@ -76,10 +77,30 @@ public static class Program {
 			panels[go] = go.activeSelf;
 			Print(root, visible);
 		}
+		PrintBoard(SceneBuilder.Game);
 		foreach (Text t in new List<Text>(shown.Keys)) {
 			if (!visible.Contains(t)) {
 				shown.Remove(t);
 			}
+		}
+	}
+
+	/// <summary>The 4x4 board as the screen lays it out, when it changes: P or F for who holds a square, then the card id.</summary>
+	static void PrintBoard(QuadGame game) {
+		if (game == null || game.board == null || !game.fullObj.activeInHierarchy) {
+			return;
+		}
+		string text = "";
+		for (int row = 0; row < 4; row++) {
+			text += "\nBoard row " + row + ":";
+			for (int col = 0; col < 4; col++) {
+				QuadCardData c = game.board[col][row];
+				text += c.id == 0 ? "    ." : (c.Claim == QuadCardData.OWNERTYPE.Player ? " P" : " F") + c.id.ToString().PadLeft(3);
+			}
+		}
+		if (text != board) {
+			board = text;
+			Console.WriteLine(text.Substring(1));
 		}
 	}
 

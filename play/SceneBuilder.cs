@@ -16,11 +16,9 @@ public static class SceneBuilder {
 
 	public static QuadGame Game { get; private set; }
 
-	/// <summary>A new run, as a new process would start: clears the engine, builds the scene and runs its Awakes.</summary>
+	/// <summary>A new run: clears the engine, builds the scene and runs its Awakes.</summary>
 	public static QuadGame Start() {
 		Engine.Reset();
-		MusicManager.instance = null;
-		Globals.Global.globalInit = false;
 		Engine.SceneBuilder = Build;
 		Build();
 		Engine.AwakePending();

@@ -166,7 +166,8 @@ public partial class QuadGame : MonoBehaviour {
 		switch (foe) {
 		case 1:
 			name = "The Princess";
-			alwaysUse = Globals.Global.princessDeck;
+			// A copy, so the practice round below leaves her real deck in Globals as it is.
+			alwaysUse = new List<int>(Globals.Global.princessDeck);
 			// From here on, cardPool and alwaysUse refer to the same list, so a change to one
 			// shows in the other.
 			cardPool = alwaysUse;
@@ -182,8 +183,6 @@ public partial class QuadGame : MonoBehaviour {
 				difficulty = 1;
 				for (int i = 0; i < 10; i++)
 				{
-					// This writes into the list taken from Globals, not into a copy, so the new
-					// contents outlast this match.
 					alwaysUse[i] = i + 1;
 				}
 			}
@@ -198,7 +197,7 @@ public partial class QuadGame : MonoBehaviour {
 			break;
 		case 3:
 			name = "Tox";
-			alwaysUse = Globals.Global.princessDeck;
+			alwaysUse = Globals.Global.toxDeck;
 			cardPool = alwaysUse;
 			fAvatar.sprite = Resources.Load<Sprite> ("Cards/QCardTox2");
 			Globals.Global.AILevel = 5;

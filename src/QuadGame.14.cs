@@ -186,7 +186,7 @@ public partial class QuadGame : MonoBehaviour
                 {
                     // placeTime is exactly 0 on the first flipping tick, so the turn sound plays
                     // once per flip and not every tick.
-                    if (placeTime <= 0.06f && Globals.Global.soundsOn)
+                    if (placeTime < 0.06f && Globals.Global.soundsOn)
                         audioSource.PlayOneShot(cardTurn);
 
                     placeTime += 0.06f;

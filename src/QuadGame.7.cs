@@ -137,7 +137,7 @@ public partial class QuadGame : MonoBehaviour
 						// foe was still false.
 						if (Globals.Global.cardGameResult == Globals.Global.CARDOUTCOME.player) {
 
-							if (Globals.Global.cardsWin [foeID] == false) {
+							if (Globals.Global.cardsWin [foeID % 100] == false) {
 								Cleanup ();
 								SetupGame (LookUpFoeName (), 1, 0, 0, 0, 0, 0);
 								Globals.Global.resetAfterWin = true;
@@ -1124,6 +1124,7 @@ public partial class QuadGame : MonoBehaviour
 
 
 				}
+				}
 
 				// Opponent select: slot N sets cardNPC = N + 1, and slot 9 returns to character
 				// select. Names of unlocked characters are tinted blue and the rest stay white.
@@ -1287,7 +1288,6 @@ public partial class QuadGame : MonoBehaviour
 
 
 					}
-				}
 
 
 
@@ -1745,6 +1745,12 @@ public partial class QuadGame : MonoBehaviour
 						}
 				}
 			}
+					// B or a right click asks to forfeit; the abandon state handles the answer.
+					if (Input.GetButton ("btnB") || Input.GetMouseButtonUp (1)) {
+						abandonConfirm.SetActive (true);
+						quadState = CardGameState.abandon;
+						inputTime = 10;
+					}
 				}
 				}
 
