@@ -87,7 +87,7 @@ public static class Program {
 
 	/// <summary>The 4x4 board as the screen lays it out, when it changes: P or F for who holds a square, then the card id.</summary>
 	static void PrintBoard(QuadGame game) {
-		if (game == null || game.board == null || !game.fullObj.activeInHierarchy) {
+		if (game == null || game.board == null || game.pHand.Count == 0) {
 			return;
 		}
 		string text = "";
