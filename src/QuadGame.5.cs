@@ -11,6 +11,8 @@ public partial class QuadGame : MonoBehaviour
         // Rik card hide must stay above the blocks that reset sLux and sRik, or they would never
         // run.
         quadState = CardGameState.foeturn;
+        // The player's Lawrence bonus does not carry into the foe's counters.
+        lawBonus = 0;
         // Turn countdown for the foe; the value is in whatever unit the caller ticks it by.
         foeTimer = 20;
 		// -1 clears hover state so no player card or slot stays highlighted during the foe's turn.
@@ -431,7 +433,7 @@ public partial class QuadGame : MonoBehaviour
                                 }
                                 if (fHand[i].TopRight < 3)
                                 {
-                                    move.weight -= 1;
+                                    move.weight += 1;
                                 }
                             }
                             if (EmptyBelow(spot, i))
@@ -785,6 +787,8 @@ public partial class QuadGame : MonoBehaviour
 			board[spot % 4][spot / 4].HandSlot = fHand[currCard].HandSlot;
 			currRow = spot / 4;
 			currCol = spot % 4;
+			// AIWin overwrote the scores while simulating; the real ones are recounted.
+			RefactorScores();
         }
         else if (difficulty == 9)
         {
