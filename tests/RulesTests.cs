@@ -83,6 +83,7 @@ public class RulesTests
 	{
 		QuadGame game = Table.Match(1, 9, new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 }, new[] { 30, 1, 2, 3, 4, 5, 6, 7, 8, 9 });
 		game.difficulty = difficulty;
+		Run.Log.Clear();
 		Table.Put(game, true, 0, 5);
 		Table.Play(game, 0, 4);
 		for (int i = 0; i < 600 && game.quadState != QuadGame.CardGameState.playerpick; i++)

@@ -28,7 +28,7 @@ static class Run
 			field.SetValue(null, value);
 		Application.persistentDataPath = folder ?? Path.Combine(Path.GetTempPath(), "qpq-" + Guid.NewGuid());
 		// Nothing answers here: the version check fails at once.
-		Globals.Global.verC = "http://127.0.0.1:9/ver.txt";
+		Globals.Global.verC = "file:///nonexistent/ver.txt";
 		Log.Clear();
 		Debug.Sink = Log.Add;
 		QuadGame game = SceneBuilder.Start();
