@@ -143,8 +143,8 @@ public class QuadCardMenu : MonoBehaviour
 				}//cursor forward 6
 			}//select right
 			// Back in a deck state plays the cancel sound and refreshes help, header and deck
-			// cards. It does not leave the screen; leaving happens only through confirm once the
-			// deck is full.
+			// cards. A saved deck stays on the screen until confirm once it is full; the manual
+			// pick leaves it, back to the deck choice.
 			if (Input.GetButtonUp("btnB") || Input.GetMouseButtonUp(1))
 			{
 				if (inputTime == 0)
@@ -175,6 +175,9 @@ public class QuadCardMenu : MonoBehaviour
 						list.SetDeckCards();
 
 						inputTime = inputTimeStop;
+						list.ClearFrame();
+						isUpdated = false;
+						Globals.Global.navState = Globals.Global.NAVSTATE.cancelManual;
 					}//card manual
 					else if (Globals.Global.navState == Globals.Global.NAVSTATE.cardDeck1)
 					{
