@@ -16,6 +16,8 @@ public static class Program {
 	static readonly Dictionary<Text, string> shown = new Dictionary<Text, string>();
 	static readonly Dictionary<GameObject, bool> panels = new Dictionary<GameObject, bool>();
 	static string board = "";
+	static NetworkData peer;
+	static readonly Dictionary<string, string> synced = new Dictionary<string, string>();
 
 	public static int Main() {
 		// The version file is looked up on this machine.
@@ -55,9 +57,37 @@ public static class Program {
 		case "hover": game.OnPointerSquare(n); break;
 		case "card": game.OnPointerEnter(game.pCards[n]); break;
 		case "skill": game.OnSkillName(0); break;
+		case "peer": return Peer(w);
 		case "wait": Run(n); return true;
 		case "quit": Engine.quitRequested = true; return true;
 		default: return false;
+		}
+		Run(SettleFrames);
+		return true;
+	}
+
+	/// <summary>
+	/// The other online player, typed: its object joins the host on its first command, then
+	/// pushes its deck or sends a move through its NetworkData, as the remote client does.
+	/// </summary>
+	static bool Peer(string[] w) {
+		int[] v = new int[w.Length - 2];
+		for (int i = 0; i < v.Length; i++) {
+			if (!int.TryParse(w[i + 2], out v[i])) {
+				return false;
+			}
+		}
+		if (!peer) {
+			peer = new GameObject("peer").AddComponent<NetworkData>();
+			peer.isServer = true;
+			Run(1);
+		}
+		if (w[1] == "deck" && v.Length == 11) {
+			peer.CmdPushData1(v[0], v[1], v[2], v[3], v[4], v[5], v[6], v[7], v[8], v[9], v[10]);
+		} else if (w[1] == "play" && v.Length == 3) {
+			peer.CmdClientSendTurn(v[0], v[1], v[2]);
+		} else {
+			return false;
 		}
 		Run(SettleFrames);
 		return true;
@@ -67,6 +97,11 @@ public static class Program {
 	public static void Run(int frames) {
 		for (int i = 0; i < frames && !Engine.quitRequested; i++) {
 			Engine.Frame();
+			// Once the host has taken the peer's move, the peer clears it, as its own LateUpdate would.
+			if (peer && peer.updateRefresh && peer.isUpdated1) {
+				peer.CmdClear1();
+			}
+			PrintSync(SceneBuilder.Game);
 		}
 		HashSet<Text> visible = new HashSet<Text>();
 		foreach (Transform root in Engine.Roots) {
@@ -101,6 +136,25 @@ public static class Program {
 		if (text != board) {
 			board = text;
 			Console.WriteLine(text.Substring(1));
+		}
+	}
+
+	/// <summary>What the other player receives: each change of the host's own [SyncVar] fields while online.</summary>
+	static void PrintSync(QuadGame game) {
+		if (game == null || !game.netController.activeInHierarchy) {
+			return;
+		}
+		NetworkData host = game.netController.GetComponent<NetworkData>();
+		foreach (FieldInfo f in typeof(NetworkData).GetFields()) {
+			if (f.GetCustomAttribute<SyncVarAttribute>() == null) {
+				continue;
+			}
+			object value = f.GetValue(host);
+			string text = value is NetworkData.cardList c ? string.Join(" ", c.c0, c.c1, c.c2, c.c3, c.c4, c.c5, c.c6, c.c7, c.c8, c.c9) : value.ToString();
+			if (synced.TryGetValue(f.Name, out string was) && was != text) {
+				Console.WriteLine("[to peer] " + f.Name + " = " + text);
+			}
+			synced[f.Name] = text;
 		}
 	}
 

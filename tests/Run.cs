@@ -21,14 +21,14 @@ static class Run
 					fresh.Add((f, f.GetValue(null)));
 	}
 
-	public static QuadGame NewGame(string folder = null)
+	public static QuadGame NewGame(string folder = null, string verC = "file:///nonexistent/ver.txt")
 	{
 		// The game's static state as a new process has it.
 		foreach (var (field, value) in fresh)
 			field.SetValue(null, value);
 		Application.persistentDataPath = folder ?? Path.Combine(Path.GetTempPath(), "qpq-" + Guid.NewGuid());
-		// Nothing answers here: the version check fails at once.
-		Globals.Global.verC = "file:///nonexistent/ver.txt";
+		// By default nothing answers: the version check fails at once.
+		Globals.Global.verC = verC;
 		Log.Clear();
 		Debug.Sink = Log.Add;
 		QuadGame game = SceneBuilder.Start();

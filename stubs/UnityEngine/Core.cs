@@ -276,6 +276,7 @@ namespace UnityEngine {
 			reload = false;
 			quitRequested = false;
 			Input.Clear();
+			Networking.NetworkServer.clients.Clear();
 		}
 
 		internal static void RequestReload() { reload = true; }
@@ -339,10 +340,9 @@ namespace UnityEngine {
 
 		static void RunRoutines(MonoBehaviour b) {
 			foreach (IEnumerator r in b.routines.ToArray()) {
-				if (r.Current is WWW w && !w.isDone) {
-					continue;
-				}
 				try {
+					// The frame waits for the request, so the coroutine resumes with it done.
+					(r.Current as WWW)?.Wait();
 					if (!r.MoveNext()) {
 						b.routines.Remove(r);
 					}

@@ -149,7 +149,7 @@ namespace UnityEngine {
 		}
 	}
 
-	/// <summary>A real HTTP GET; a coroutine that yields it resumes once it is done.</summary>
+	/// <summary>A real HTTP GET; a coroutine that yields it resumes once it is done (the frame waits for it).</summary>
 	public class WWW {
 		static readonly HttpClient http = new HttpClient { Timeout = TimeSpan.FromSeconds(5) };
 		readonly System.Threading.Tasks.Task<string> task;
@@ -159,6 +159,10 @@ namespace UnityEngine {
 		}
 
 		public bool isDone { get { return task.IsCompleted; } }
+
+		internal void Wait() {
+			((IAsyncResult)task).AsyncWaitHandle.WaitOne();
+		}
 
 		public string error { get { return task.IsFaulted ? task.Exception.InnerException.Message : null; } }
 
