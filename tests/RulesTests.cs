@@ -25,9 +25,13 @@ public class RulesTests
 	{
 		QuadGame game = Table.Match(1, 9, new[] { myCard }, new[] { foeCard });
 		Table.Put(game, true, 0, 0);
+		Run.Log.Clear();
 		Table.Play(game, 0, 4);
 
 		Assert.Equal(above, Table.Holder(game, 0));
+		// The turn sound plays once for a flip.
+		bool flipped = above == Player || placed == Opponent;
+		Assert.Equal(flipped ? 1 : 0, Run.Log.Count(l => l == "[sound] Audio/Cards/CardTurn"));
 		Assert.Equal(placed, Table.Holder(game, 4));
 		Assert.Equal(playerScore, game.playerScore);
 		Assert.Equal(20 - playerScore, game.foeScore);
