@@ -22,14 +22,22 @@ public static class Program {
 	public static int Main() {
 		// The version file is looked up on this machine.
 		Globals.Global.verC = Environment.GetEnvironmentVariable("QUAD_VERSION_URL") ?? "http://127.0.0.1:8000/ver.txt";
-		QuadGame game = SceneBuilder.Start();
+		SceneBuilder.Start();
 		Console.WriteLine(Help);
 		Run(SettleFrames);
 		string line;
 		while (!Engine.quitRequested && (line = Console.ReadLine()) != null) {
 			if (line.Trim().Length > 0) {
 				Console.WriteLine("> " + line.Trim());
-				if (!Command(line)) {
+				bool known;
+				try {
+					known = Command(line);
+				} catch (ArgumentException) {
+					known = false;
+				} catch (IndexOutOfRangeException) {
+					known = false;
+				}
+				if (!known) {
 					Console.WriteLine(Help);
 				}
 			}
@@ -71,6 +79,9 @@ public static class Program {
 	/// pushes its deck or sends a move through its NetworkData, as the remote client does.
 	/// </summary>
 	static bool Peer(string[] w) {
+		if (w.Length < 2) {
+			return false;
+		}
 		int[] v = new int[w.Length - 2];
 		for (int i = 0; i < v.Length; i++) {
 			if (!int.TryParse(w[i + 2], out v[i])) {

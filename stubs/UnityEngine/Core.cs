@@ -42,15 +42,12 @@ namespace UnityEngine {
 			return copy;
 		}
 
-		public override string ToString() { return name; }
 	}
 
 	public class GameObject : Object {
 		internal readonly List<Component> components = new List<Component>();
 		internal bool keepOnLoad;
 		bool active = true;
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name) {
 			this.name = name;
@@ -262,8 +259,6 @@ namespace UnityEngine {
 		/// <summary>Builds the scene; Application.LoadLevel calls it again.</summary>
 		public static Action SceneBuilder;
 
-		public static int frameCount;
-
 		public static bool quitRequested;
 
 		public static IEnumerable<Transform> Roots { get { return roots.ToArray(); } }
@@ -327,7 +322,6 @@ namespace UnityEngine {
 				AwakePending();
 			}
 			Input.NextFrame();
-			frameCount++;
 		}
 
 		static void Each(string method) {
