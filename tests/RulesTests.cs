@@ -65,6 +65,23 @@ public class RulesTests
 	}
 
 	[Fact]
+	public void LawrenceBonusStaysOffTheFoesCounters()
+	{
+		int[] nox = { 30, 30, 30, 30, 30, 30, 30, 30, 30, 30 };
+		QuadGame game = Table.Match(1, 4, new[] { 6, 1, 1, 1, 1, 1, 1, 1, 1, 1 }, nox);
+		Table.Put(game, true, 0, 5);
+		// Lawrence adds 0.5 for the Nox card beside it: 4 + 1.5 + 0.5 ties its 6.
+		Table.Play(game, 0, 4, skill: true);
+		for (int i = 0; i < 300 && game.compare != QuadGame.CompareState.pause; i++)
+			Program.Run(1);
+
+		// The foe's Nox corners against Sky show 6 + 1.5, with no bonus of the player's.
+		string[] shown = game.fCards.SelectMany(c => new[] { "TL", "TR", "BL", "BR" }.Select(k => c.transform.Find(k).GetComponent<UnityEngine.UI.Text>().text)).ToArray();
+		Assert.Contains("7.5", shown);
+		Assert.DoesNotContain("8", shown);
+	}
+
+	[Fact]
 	public void RikRevealsTheFoesBestCardAndLuxFreezesThePlacedOne()
 	{
 		QuadGame game = Table.Match(1, 2, new[] { 1 }, new[] { 3, 35, 9 });
