@@ -131,7 +131,10 @@ public static class Program {
 		}
 	}
 
-	/// <summary>The 4x4 board as the screen lays it out, when it changes: P or F for who holds a square, then the card id.</summary>
+	/// <summary>
+	/// The 4x4 board as the screen lays it out, when it changes: P or F for who holds a square,
+	/// then the card id; * marks the hint square.
+	/// </summary>
 	static void PrintBoard(QuadGame game) {
 		if (game == null || game.board == null || game.pHand.Count == 0) {
 			return;
@@ -141,7 +144,8 @@ public static class Program {
 			text += "\nBoard row " + row + ":";
 			for (int col = 0; col < 4; col++) {
 				QuadCardData c = game.board[col][row];
-				text += c.id == 0 ? "    ." : (c.Claim == QuadCardData.OWNERTYPE.Player ? " P" : " F") + c.id.ToString().PadLeft(3);
+				bool hint = game.hintCard.activeSelf && game.hintSlot == row * 4 + col;
+				text += c.id != 0 ? (c.Claim == QuadCardData.OWNERTYPE.Player ? " P" : " F") + c.id.ToString().PadLeft(3) : hint ? "    *" : "    .";
 			}
 		}
 		if (text != board) {
