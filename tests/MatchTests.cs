@@ -35,6 +35,24 @@ public class MatchTests
 	}
 
 	[Fact]
+	public void BeatingRikUnlocksHimAtTheTitle()
+	{
+		UnityEngine.Random.InitState(1);
+		QuadGame game = Run.NewGame();
+		for (int i = 0; i < 10; i++)
+			Global.deck1[i] = 30 + i;
+		Match.Start(opponent: 1);
+		Match.PlayToEnd(game);
+		Assert.True(game.playerScore > game.foeScore, game.playerScore + " to " + game.foeScore);
+		Assert.Contains("Unlocked Rik the Kobold", Run.Text(game.fullObj, "Victory/Reward"));
+		Run.Type("a");
+
+		Run.Type("hover 0", "a", "hover 1", "a");
+		Assert.Equal(QuadGame.CardGameState.chooseOpponent, game.quadState);
+		Assert.Equal(2, Global.playerChar);
+	}
+
+	[Fact]
 	public void LockedCharacterAndIncompleteDeckAreRefused()
 	{
 		QuadGame game = Run.NewGame();
