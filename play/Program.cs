@@ -18,6 +18,7 @@ public static class Program {
 	static string board = "";
 	static NetworkData peer;
 	static readonly Dictionary<string, string> synced = new Dictionary<string, string>();
+	static readonly FieldInfo[] syncVars = Array.FindAll(typeof(NetworkData).GetFields(), f => f.GetCustomAttribute<SyncVarAttribute>() != null);
 
 	public static int Main() {
 		// The version file is looked up on this machine.
@@ -160,10 +161,7 @@ public static class Program {
 			return;
 		}
 		NetworkData host = game.netController.GetComponent<NetworkData>();
-		foreach (FieldInfo f in typeof(NetworkData).GetFields()) {
-			if (f.GetCustomAttribute<SyncVarAttribute>() == null) {
-				continue;
-			}
+		foreach (FieldInfo f in syncVars) {
 			object value = f.GetValue(host);
 			string text = value is NetworkData.cardList c ? string.Join(" ", c.c0, c.c1, c.c2, c.c3, c.c4, c.c5, c.c6, c.c7, c.c8, c.c9) : value.ToString();
 			if (synced.TryGetValue(f.Name, out string was) && was != text) {

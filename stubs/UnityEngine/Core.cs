@@ -51,7 +51,8 @@ namespace UnityEngine {
 
 		public GameObject(string name) {
 			this.name = name;
-			AddComponent<Transform>();
+			// Every object of the game's scene is a UI object, so its transform is a RectTransform.
+			AddComponent<RectTransform>();
 			Engine.roots.Add(transform);
 		}
 
@@ -97,7 +98,7 @@ namespace UnityEngine {
 			if (TryGetComponent(out T found)) {
 				return found;
 			}
-			return (T)AddComponent(typeof(T) == typeof(Transform) ? typeof(RectTransform) : typeof(T));
+			return (T)AddComponent(typeof(T));
 		}
 
 		/// <summary>Finds an active object by name or path, or creates it where the scene has none.</summary>
