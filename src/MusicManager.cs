@@ -50,10 +50,10 @@ public class MusicManager : MonoBehaviour {
 	public void PlayMusic(int trackno, int who = 0) {
 		// Looked up again each call because the source object can change when scenes load.
 		instance.musicSource = GameObject.Find ("Music Source").GetComponent<AudioSource> ();
-		// Stops playback but does not return; when music is on the track chosen from the switches
-		// still plays, even for M_NONE.
+		// M_NONE, or music switched off, stops playback and plays nothing.
 		if (trackno == Global.M_NONE || !Global.musicOn) {
 			instance.musicSource.Stop ();
+			return;
 		} 
 		// Switches win over trackno: the track comes from the first set switch among 90 to 93, and
 		// trackno only matters for stopping.

@@ -16,8 +16,7 @@ public partial class QuadGame : MonoBehaviour
 			// 293.0 at slot 0 to -185.9 at slot 9. These must match the UI layout in both menus.
 			charactersScreen.transform.FindChild ("Cursor").GetComponent<RectTransform> ().anchoredPosition = new Vector2 (-243.6f, 293.0f);
 			charactersScreen.transform.FindChild ("Name").GetComponent<Text> ().text = "The Princess";
-			// Bio panels are only ever enabled here and never disabled, so moving the cursor from
-			// one hero to another leaves earlier bio texts switched on.
+			// Bio panels are only enabled here; the callers hide every bio text first.
 			charactersScreen.transform.FindChild ("PrincessBio").GetComponent<Text> ().enabled = true;
 			charactersScreen.transform.FindChild ("Portrait").GetComponent<Image> ().sprite = portPrin1;
 			break;

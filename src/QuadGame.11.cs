@@ -73,7 +73,7 @@ public partial class QuadGame : MonoBehaviour
 		case 1:
 			chooseOpponent.transform.FindChild ("Cursor").GetComponent<RectTransform> ().anchoredPosition = new Vector2 (-243.6f, 238f);
 			chooseOpponent.transform.FindChild ("Name").GetComponent<Text> ().text = "Rik";
-			chooseOpponent.transform.FindChild ("Difficulty").GetComponent<Text> ().text = "Difficulty: ★★★";
+			chooseOpponent.transform.FindChild ("Difficulty").GetComponent<Text> ().text = "Difficulty: ★★";
 			chooseOpponent.transform.FindChild ("Portrait").GetComponent<Image> ().sprite = portRik2;
 			chooseOpponent.transform.FindChild ("Reward 1").GetComponent<Text> ().text = "Character Card: Watchful Kobold";
 			chooseOpponent.transform.FindChild ("Reward 1").GetComponent<Text> ().color = new Color (1f, 1f, 1f);

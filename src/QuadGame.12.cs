@@ -79,9 +79,10 @@ public partial class QuadGame : MonoBehaviour {
 	/// </summary>
 	IEnumerator CheckVersion()
 	{
-		WWW www = new WWW(Globals.Global.verC);
-		yield return www;
-		Globals.Global.readVer = int.Parse(www.text);
+		using (WWW www = new WWW(Globals.Global.verC)) {
+			yield return www;
+			Globals.Global.readVer = int.Parse(www.text);
+		}
 	}
 
 	/// <summary>

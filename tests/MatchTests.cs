@@ -53,6 +53,16 @@ public class MatchTests
 	}
 
 	[Fact]
+	public void ToxPlaysHisOwnDeck()
+	{
+		QuadGame game = Run.NewGame();
+		Match.Start(opponent: 2);
+		Assert.Equal("Tox", game.foeNameLabel.GetComponent<UnityEngine.UI.Text>().text);
+		Assert.Equal(10, game.fHand.Count);
+		Assert.All(game.fHand, card => Assert.Contains(card.id, Global.toxDeck));
+	}
+
+	[Fact]
 	public void LockedCharacterAndIncompleteDeckAreRefused()
 	{
 		QuadGame game = Run.NewGame();

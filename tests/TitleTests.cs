@@ -42,6 +42,10 @@ public class TitleTests
 		Run.Type("hover 5", "a", "a");
 		Assert.Equal("Audio: All On", Run.Text(game.cardChoose, "Array/Slot5/Name"));
 		Assert.Contains("[music] Audio/Music/SongC", Run.Log);
+		// The no-music track stops the music and starts nothing, even with music on.
+		Run.Log.Clear();
+		MusicManager.instance.PlayMusic(Global.M_NONE);
+		Assert.Equal(new[] { "[music stops]" }, Run.Log);
 	}
 
 	[Fact]

@@ -150,7 +150,7 @@ namespace UnityEngine {
 	}
 
 	/// <summary>A real HTTP GET; a coroutine that yields it resumes once it is done (the frame waits for it).</summary>
-	public class WWW {
+	public class WWW : IDisposable {
 		static readonly HttpClient http = new HttpClient { Timeout = TimeSpan.FromSeconds(5) };
 		readonly System.Threading.Tasks.Task<string> task;
 
@@ -167,5 +167,8 @@ namespace UnityEngine {
 		public string error { get { return task.IsFaulted ? task.Exception.InnerException.Message : null; } }
 
 		public string text { get { return task.IsCompletedSuccessfully ? task.Result : ""; } }
+
+		/// <summary>Holds nothing native: the request ends with its task.</summary>
+		public void Dispose() { }
 	}
 }
