@@ -24,7 +24,7 @@ public class QuadCardList : MonoBehaviour
 	/// Size of the collection. It sets the inventory loop bound and the total shown in the
 	/// "Collection: n / 41" text.
 	/// </summary>
-	private int maxCards = 41;
+	private int maxCards = Globals.Global.MAXCARDS;
 
 	/// <summary>
 	/// Which deck the screen edits. deck1 to deck5 and manual each map to one ten-slot array in

@@ -318,7 +318,7 @@ public partial class QuadGame : MonoBehaviour {
 			  
 		}
 		else
-			touchTime = 8;
+			touchTime = touchTimeStop;
 	}
 
 }

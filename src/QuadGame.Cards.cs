@@ -64,15 +64,15 @@ public partial class QuadGame : MonoBehaviour
             {
                 switch (Globals.Global.playerChar)
                 {
-                    case (1): fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Next card cannot lose to a neighboring card immediately."; break;
-                    case (2): fullObj.transform.FindChild("Description").GetComponent<Text>().text = "See your opponent's highest-level card."; break;
-                    case (3): fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Next card automatically gains elemental supremacy for this turn."; break;
-                    case (4): fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Next gains +0.5 to all numbers for each card it is attacking."; break;
-                    case (5): fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Next placed card will attack opponent's cards one square away."; break;
-                    case (6): fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Next card played cannot be captured by the opponent."; break;
-                    case (7): fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Nox cards touching the next card will automatically be captured."; break;
-                    case (8): fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Fire cards in the same row or column of the next card will be attacked."; break;
-                    case (9): fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Glower at your opponent. That's all."; break;
+                    case Globals.Global.PRINCESS: fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Next card cannot lose to a neighboring card immediately."; break;
+                    case Globals.Global.RIK: fullObj.transform.FindChild("Description").GetComponent<Text>().text = "See your opponent's highest-level card."; break;
+                    case Globals.Global.TOX: fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Next card automatically gains elemental supremacy for this turn."; break;
+                    case Globals.Global.LAWRENCE: fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Next gains +0.5 to all numbers for each card it is attacking."; break;
+                    case Globals.Global.SONYA: fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Next placed card will attack opponent's cards one square away."; break;
+                    case Globals.Global.LUX: fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Next card played cannot be captured by the opponent."; break;
+                    case Globals.Global.SYX: fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Nox cards touching the next card will automatically be captured."; break;
+                    case Globals.Global.VAX: fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Fire cards in the same row or column of the next card will be attacked."; break;
+                    case Globals.Global.NIX: fullObj.transform.FindChild("Description").GetComponent<Text>().text = "Glower at your opponent. That's all."; break;
                     default: break;
                 }
             }
@@ -199,7 +199,7 @@ public partial class QuadGame : MonoBehaviour
         cardChoose.SetActive(true);
         cardPicker.SetActive(false);
         // Sets inputTime to 10 as the match opens in the title state.
-        inputTime = 10;
+        inputTime = inputTimeStop;
         UpdateDeckCursor();
         ButtonPrompts.Scan();
     }

@@ -446,15 +446,15 @@ public partial class QuadGame : MonoBehaviour {
         string returnStr = string.Empty;
         switch (Global.cardNPC) {
             case 0: returnStr = "Opponent"; break;
-            case 1: returnStr = "The Princess"; break;
-            case 2: returnStr = "Rik"; break;
-            case 3: returnStr = "Tox"; break;
-            case 4: returnStr = "Lawrence"; break;
-            case 5: returnStr = "Sonya"; break;
-            case 6: returnStr = "Lux"; break;
-            case 7: returnStr = "Syx"; break;
-            case 8: returnStr = "Vax"; break;
-            case 9: returnStr = "Nix"; break;
+            case Global.PRINCESS: returnStr = "The Princess"; break;
+            case Global.RIK: returnStr = "Rik"; break;
+            case Global.TOX: returnStr = "Tox"; break;
+            case Global.LAWRENCE: returnStr = "Lawrence"; break;
+            case Global.SONYA: returnStr = "Sonya"; break;
+            case Global.LUX: returnStr = "Lux"; break;
+            case Global.SYX: returnStr = "Syx"; break;
+            case Global.VAX: returnStr = "Vax"; break;
+            case Global.NIX: returnStr = "Nix"; break;
         }
         // Runs after the switch, so it overrides any earlier result.
         if (Global.cardNPC > 100) {

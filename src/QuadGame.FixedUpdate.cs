@@ -453,7 +453,7 @@ public partial class QuadGame : MonoBehaviour
                             default:
                                 break;
 
-                            case 1:
+                            case Globals.Global.PRINCESS:
                                 {
                                     string rewardString = string.Empty;
 
@@ -474,7 +474,7 @@ public partial class QuadGame : MonoBehaviour
 
                                     // The second card is given only when the player is using that
                                     // opponent's character, playerChar 1 for cardNPC 1.
-                                    if (!Globals.Global.cardInventory[26] && Globals.Global.playerChar == 1)
+                                    if (!Globals.Global.cardInventory[26] && Globals.Global.playerChar == Globals.Global.PRINCESS)
                                     {
                                         Globals.Global.cardInventory[26] = true;
                                         rewardString += "\"Nimble Princess\" acquired!";
@@ -487,7 +487,7 @@ public partial class QuadGame : MonoBehaviour
                                 }
                                 break;
 
-                            case 2:
+                            case Globals.Global.RIK:
                                 {
                                     string rewardString = string.Empty;
 
@@ -503,7 +503,7 @@ public partial class QuadGame : MonoBehaviour
                                         rewardString += "\"Watchful Kobold\" acquired! ";
                                     }
 
-                                    if (!Globals.Global.cardInventory[28] && Globals.Global.playerChar == 2)
+                                    if (!Globals.Global.cardInventory[28] && Globals.Global.playerChar == Globals.Global.RIK)
                                     {
                                         Globals.Global.cardInventory[28] = true;
                                         rewardString += "\"Daring Kobold\" acquired!";
@@ -516,7 +516,7 @@ public partial class QuadGame : MonoBehaviour
                                 }
                                 break;
 
-                            case 3:
+                            case Globals.Global.TOX:
                                 {
                                     string rewardString = string.Empty;
 
@@ -532,7 +532,7 @@ public partial class QuadGame : MonoBehaviour
                                         rewardString += "\"Affable Dragon\" acquired! ";
                                     }
 
-                                    if (!Globals.Global.cardInventory[30] && Globals.Global.playerChar == 3)
+                                    if (!Globals.Global.cardInventory[30] && Globals.Global.playerChar == Globals.Global.TOX)
                                     {
                                         Globals.Global.cardInventory[30] = true;
                                         rewardString += "\"Vengeful Dragon\" acquired!";
@@ -545,7 +545,7 @@ public partial class QuadGame : MonoBehaviour
                                 }
                                 break;
 
-                            case 4:
+                            case Globals.Global.LAWRENCE:
                                 {
                                     string rewardString = string.Empty;
 
@@ -561,7 +561,7 @@ public partial class QuadGame : MonoBehaviour
                                         rewardString += "\"Burly Protector\" acquired! ";
                                     }
 
-                                    if (!Globals.Global.cardInventory[32] && Globals.Global.playerChar == 4)
+                                    if (!Globals.Global.cardInventory[32] && Globals.Global.playerChar == Globals.Global.LAWRENCE)
                                     {
                                         Globals.Global.cardInventory[32] = true;
                                         rewardString += "\"Unstoppable Protector\" acquired!";
@@ -574,7 +574,7 @@ public partial class QuadGame : MonoBehaviour
                                 }
                                 break;
 
-                            case 5:
+                            case Globals.Global.SONYA:
                                 {
                                     string rewardString = string.Empty;
 
@@ -590,7 +590,7 @@ public partial class QuadGame : MonoBehaviour
                                         rewardString += "\"Wary Huntress\" acquired! ";
                                     }
 
-                                    if (!Globals.Global.cardInventory[34] && Globals.Global.playerChar == 5)
+                                    if (!Globals.Global.cardInventory[34] && Globals.Global.playerChar == Globals.Global.SONYA)
                                     {
                                         Globals.Global.cardInventory[34] = true;
                                         rewardString += "\"Fatal Huntress\" acquired!";
@@ -603,7 +603,7 @@ public partial class QuadGame : MonoBehaviour
                                 }
                                 break;
 
-                            case 6:
+                            case Globals.Global.LUX:
                                 {
                                     string rewardString = string.Empty;
 
@@ -635,7 +635,7 @@ public partial class QuadGame : MonoBehaviour
                                 }
                                 break;
 
-                            case 7:
+                            case Globals.Global.SYX:
                                 {
                                     string rewardString = string.Empty;
 
@@ -664,7 +664,7 @@ public partial class QuadGame : MonoBehaviour
                                 }
                                 break;
 
-                            case 8:
+                            case Globals.Global.VAX:
                                 {
                                     string rewardString = string.Empty;
 
@@ -695,7 +695,7 @@ public partial class QuadGame : MonoBehaviour
 
                             // Opponent 9 gives a character and one card, with no second card tied
                             // to the player's character.
-                            case 9:
+                            case Globals.Global.NIX:
                                 {
                                     string rewardString = string.Empty;
 
@@ -747,7 +747,7 @@ public partial class QuadGame : MonoBehaviour
                                 default:
                                     break;
 
-                                case 1:
+                                case Globals.Global.PRINCESS:
                                     {
                                         string rewardString = string.Empty;
 
@@ -764,7 +764,7 @@ public partial class QuadGame : MonoBehaviour
                                     }
                                     break;
 
-                                case 2:
+                                case Globals.Global.RIK:
                                     {
                                         string rewardString = string.Empty;
 
@@ -781,7 +781,7 @@ public partial class QuadGame : MonoBehaviour
                                     }
                                     break;
 
-                                case 3:
+                                case Globals.Global.TOX:
                                     {
                                         string rewardString = string.Empty;
 
@@ -798,7 +798,7 @@ public partial class QuadGame : MonoBehaviour
                                     }
                                     break;
 
-                                case 4:
+                                case Globals.Global.LAWRENCE:
                                     {
                                         string rewardString = string.Empty;
 
@@ -815,7 +815,7 @@ public partial class QuadGame : MonoBehaviour
                                     }
                                     break;
 
-                                case 5:
+                                case Globals.Global.SONYA:
                                     {
                                         string rewardString = string.Empty;
 
@@ -832,7 +832,7 @@ public partial class QuadGame : MonoBehaviour
                                     }
                                     break;
 
-                                case 6:
+                                case Globals.Global.LUX:
                                     {
                                         string rewardString = string.Empty;
 
@@ -883,7 +883,7 @@ public partial class QuadGame : MonoBehaviour
                                 default:
                                     break;
 
-                                case 1:
+                                case Globals.Global.PRINCESS:
                                     {
                                         string rewardString = string.Empty;
 
@@ -900,7 +900,7 @@ public partial class QuadGame : MonoBehaviour
                                     }
                                     break;
 
-                                case 2:
+                                case Globals.Global.RIK:
                                     {
                                         string rewardString = string.Empty;
 
@@ -917,7 +917,7 @@ public partial class QuadGame : MonoBehaviour
                                     }
                                     break;
 
-                                case 3:
+                                case Globals.Global.TOX:
                                     {
                                         string rewardString = string.Empty;
 
@@ -934,7 +934,7 @@ public partial class QuadGame : MonoBehaviour
                                     }
                                     break;
 
-                                case 4:
+                                case Globals.Global.LAWRENCE:
                                     {
                                         string rewardString = string.Empty;
 
@@ -951,7 +951,7 @@ public partial class QuadGame : MonoBehaviour
                                     }
                                     break;
 
-                                case 5:
+                                case Globals.Global.SONYA:
                                     {
                                         string rewardString = string.Empty;
 
@@ -968,7 +968,7 @@ public partial class QuadGame : MonoBehaviour
                                     }
                                     break;
 
-                                case 7:
+                                case Globals.Global.SYX:
                                     {
                                         string rewardString = string.Empty;
 
@@ -985,7 +985,7 @@ public partial class QuadGame : MonoBehaviour
                                     }
                                     break;
 
-                                case 8:
+                                case Globals.Global.VAX:
                                     {
                                         string rewardString = string.Empty;
 
@@ -1002,7 +1002,7 @@ public partial class QuadGame : MonoBehaviour
                                     }
                                     break;
 
-                                case 9:
+                                case Globals.Global.NIX:
                                     {
                                         string rewardString = string.Empty;
 

@@ -571,31 +571,31 @@ public partial class QuadGame : MonoBehaviour
 			// whatever it held before.
 			switch (Globals.Global.cardNPC)
 			{
-				case 1:
+				case Globals.Global.PRINCESS:
 					SIMMAX = 400;
 					break;
-				case 2:
+				case Globals.Global.RIK:
 					SIMMAX = 500;
 					break;
-				case 3:
+				case Globals.Global.TOX:
 					SIMMAX = 600;
 					break;
-				case 4:
+				case Globals.Global.LAWRENCE:
 					SIMMAX = 700;
 					break;
-				case 5:
+				case Globals.Global.SONYA:
 					SIMMAX = 750;
 					break;
-				case 6:
+				case Globals.Global.LUX:
 					SIMMAX = 800;
 					break;
-				case 7:
+				case Globals.Global.SYX:
 					SIMMAX = 850;
 					break;
-				case 8:
+				case Globals.Global.VAX:
 					SIMMAX = 900;
 					break;
-				case 9:
+				case Globals.Global.NIX:
 					SIMMAX = 950;
 					break;
 			}

@@ -165,7 +165,7 @@ public partial class QuadGame : MonoBehaviour {
 		// Any foe value outside 1 to 9 keeps the name, decks and difficulty passed in by the
 		// caller.
 		switch (foe) {
-		case 1:
+		case Globals.Global.PRINCESS:
 			name = "The Princess";
 			// A copy, so the practice round below leaves her real deck in Globals as it is.
 			alwaysUse = new List<int>(Globals.Global.princessDeck);
@@ -188,7 +188,7 @@ public partial class QuadGame : MonoBehaviour {
 				}
 			}
 			break;
-		case 2:
+		case Globals.Global.RIK:
 			name = "Rik";
 			alwaysUse = Globals.Global.rikDeck;
 			cardPool = alwaysUse;
@@ -196,7 +196,7 @@ public partial class QuadGame : MonoBehaviour {
 			Globals.Global.AILevel = 2;
 			difficulty = 2;
 			break;
-		case 3:
+		case Globals.Global.TOX:
 			name = "Tox";
 			alwaysUse = Globals.Global.toxDeck;
 			cardPool = alwaysUse;
@@ -204,7 +204,7 @@ public partial class QuadGame : MonoBehaviour {
 			Globals.Global.AILevel = 5;
 			difficulty = 5;
 			break;
-		case 4:
+		case Globals.Global.LAWRENCE:
 			name = "Lawrence";
 			alwaysUse = Globals.Global.lawrenceDeck;
 			cardPool = alwaysUse;
@@ -212,7 +212,7 @@ public partial class QuadGame : MonoBehaviour {
 			Globals.Global.AILevel = 5;
 			difficulty = 5;
 			break;
-		case 5:
+		case Globals.Global.SONYA:
 			name = "Sonya";
 			alwaysUse = Globals.Global.sonyaDeck;
 			cardPool = alwaysUse;
@@ -220,7 +220,7 @@ public partial class QuadGame : MonoBehaviour {
 			Globals.Global.AILevel = 5;
 			difficulty = 5;
 			break;
-		case 6:
+		case Globals.Global.LUX:
 			name = "Lux";
 			alwaysUse = Globals.Global.luxDeck;
 			cardPool = alwaysUse;
@@ -228,7 +228,7 @@ public partial class QuadGame : MonoBehaviour {
 			Globals.Global.AILevel = 5;
 			difficulty = 5;
 			break;
-		case 7:
+		case Globals.Global.SYX:
 			name = "Syx";
 			alwaysUse = Globals.Global.syxDeck;
 			cardPool = alwaysUse;
@@ -236,7 +236,7 @@ public partial class QuadGame : MonoBehaviour {
 			Globals.Global.AILevel = 5;
 			difficulty = 5;
 			break;
-		case 8:
+		case Globals.Global.VAX:
 			name = "Vax";
 			alwaysUse = Globals.Global.vaxDeck;
 			cardPool = alwaysUse;
@@ -244,7 +244,7 @@ public partial class QuadGame : MonoBehaviour {
 			Globals.Global.AILevel = 5;
 			difficulty = 5;
 			break;
-		case 9:
+		case Globals.Global.NIX:
 			name = "Nix";
 			alwaysUse = Globals.Global.nixDeck;
 			cardPool = alwaysUse;

@@ -20,7 +20,7 @@ public partial class QuadGame : MonoBehaviour
 				SaveLoad.Save (1);	
 
 				quadState = CardGameState.title;
-				inputTime = 10;
+				inputTime = inputTimeStop;
 				fallingCards.SetActive (true);
 				
 
@@ -30,7 +30,7 @@ public partial class QuadGame : MonoBehaviour
 				deckChooseInterface.SetActive (true);				
 				quadState = CardGameState.deckGame;
 				cursor = 5;
-				inputTime = 10;
+				inputTime = inputTimeStop;
 				SetDeckSelectionCards ();
 				// This panel is shared with "Deck Setup". The label and slot 5 text have to be
 				// rewritten every time it opens so the match flavour ("Select Deck" / "Manual")
@@ -115,13 +115,13 @@ public partial class QuadGame : MonoBehaviour
 										fullObj.transform.FindChild ("Victory").transform.SetAsLastSibling ();
 										// A forfeit is recorded as a win for the foe.
 										Globals.Global.cardGameResult = Globals.Global.CARDOUTCOME.foe;
-										inputTime = 10;
+										inputTime = inputTimeStop;
 									}
 					if (Input.GetButton ("btnB") && inputTime == 0) {
 						if (Globals.Global.soundsOn) {
 							audioSource.PlayOneShot (menuCancel);
 						}
-						inputTime = 10;
+						inputTime = inputTimeStop;
 						abandonConfirm.SetActive (false);
 						quadState = CardGameState.playerpick;
 					}
@@ -160,7 +160,7 @@ public partial class QuadGame : MonoBehaviour
 				if (Globals.Global.navState == Globals.Global.NAVSTATE.cardManualDone) {
 					if (Globals.Global.manualDeck [9] > 0) {
 						cardPicker.SetActive (false);
-						inputTime = 10;
+						inputTime = inputTimeStop;
 						Globals.Global.navState = Globals.Global.NAVSTATE.none;
 						
 						cursor = 0;
@@ -172,7 +172,7 @@ public partial class QuadGame : MonoBehaviour
 												}	
 												deckChooseInterface.SetActive (false);
 												cardChoose.SetActive (false);
-												inputTime = 10;
+												inputTime = inputTimeStop;
 												netController.SetActive (true);
 												ResetScores ();
 												quadState = CardGameState.matchwaiting;
@@ -186,7 +186,7 @@ public partial class QuadGame : MonoBehaviour
 								chooseOpponent.SetActive (false);
 								deckChooseInterface.SetActive (false);
 								cardChoose.SetActive (false);
-								inputTime = 10;
+								inputTime = inputTimeStop;
 							
 								ResetScores ();
 								fullObj.SetActive (true);
@@ -204,7 +204,7 @@ public partial class QuadGame : MonoBehaviour
 					cardPicker.SetActive (true);
 					quadState = CardGameState.deckchoose;
 					Globals.Global.navState = Globals.Global.NAVSTATE.none;
-					inputTime = 10;
+					inputTime = inputTimeStop;
 				}
 
 				}
@@ -220,7 +220,7 @@ public partial class QuadGame : MonoBehaviour
 									audioSource.PlayOneShot (menuCancel);
 								}
 								cursor = 0;
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								quadState = CardGameState.title;
 								fallingCards.SetActive (true);
 								UpdateDeckCursor ();
@@ -234,7 +234,7 @@ public partial class QuadGame : MonoBehaviour
 									audioSource.PlayOneShot (menuCancel);
 								}
 								cursor = 0;
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								quadState = CardGameState.title;
 								fallingCards.SetActive (true);
 								UpdateDeckCursor ();
@@ -297,7 +297,7 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 						}
 
 						if (vert > 0.3f) {
@@ -319,7 +319,7 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 						}
 
 						// && binds tighter than ||, so this reads as: the A button, or a mouse
@@ -339,7 +339,7 @@ public partial class QuadGame : MonoBehaviour
 								charactersScreen.transform.FindChild("VaxBio").GetComponent<Text>().enabled = false;
 								charactersScreen.transform.FindChild("NixBio").GetComponent<Text>().enabled = false;
 								cursor = 0;
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								quadState = CardGameState.title;
 								fallingCards.SetActive (true);
 								UpdateDeckCursor ();
@@ -362,7 +362,7 @@ public partial class QuadGame : MonoBehaviour
 								charactersScreen.transform.FindChild("VaxBio").GetComponent<Text>().enabled = false;
 								charactersScreen.transform.FindChild("NixBio").GetComponent<Text>().enabled = false;
 								cursor = 0;
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								quadState = CardGameState.title;
 								fallingCards.SetActive (true);
 								UpdateDeckCursor ();
@@ -399,7 +399,7 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 						}
 
 						if (vert > 0.3f) {
@@ -411,7 +411,7 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 						}
 
 						if (Input.GetButton ("btnA") || Input.GetMouseButtonUp (0)) {
@@ -421,7 +421,7 @@ public partial class QuadGame : MonoBehaviour
 										audioSource.PlayOneShot (menuCancel);
 									}
 									cursor = 0;
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									quadState = CardGameState.title;
 									fallingCards.SetActive (true);
 									deckChooseInterface.SetActive (false);
@@ -429,7 +429,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuConfirm);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									deckChooseInterface.SetActive (false);
 									cursor = 0;
 									UpdateDeckCursor ();
@@ -444,7 +444,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuConfirm);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									deckChooseInterface.SetActive (false);
 									cursor = 0;
 									UpdateDeckCursor ();
@@ -456,7 +456,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuConfirm);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									deckChooseInterface.SetActive (false);
 									cursor = 0;
 									UpdateDeckCursor ();
@@ -468,7 +468,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuConfirm);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									deckChooseInterface.SetActive (false);
 									cursor = 0;
 									UpdateDeckCursor ();
@@ -480,7 +480,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuConfirm);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									deckChooseInterface.SetActive (false);
 									cursor = 0;
 									UpdateDeckCursor ();
@@ -492,7 +492,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuConfirm);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									deckChooseInterface.SetActive (false);
 									cursor = 0;
 									UpdateDeckCursor ();
@@ -510,7 +510,7 @@ public partial class QuadGame : MonoBehaviour
 								audioSource.PlayOneShot (menuCancel);
 							}
 							cursor = 0;
-							inputTime = 10;
+							inputTime = inputTimeStop;
 							quadState = CardGameState.title;
 							fallingCards.SetActive (true);
 							UpdateDeckCursor ();
@@ -567,7 +567,7 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 						}
 
 						if (vert > 0.3f) {
@@ -579,7 +579,7 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 						}
 
 						if (Input.GetButton ("btnA") || Input.GetMouseButtonUp (0) && touchTime > 0) {
@@ -592,7 +592,7 @@ public partial class QuadGame : MonoBehaviour
 												audioSource.PlayOneShot (menuCancel);
 											}
 											cursor = 0;
-											inputTime = 10;
+											inputTime = inputTimeStop;
 											quadState = CardGameState.title;
 											fallingCards.SetActive (true);
 											chooseChar.SetActive (false);
@@ -603,7 +603,7 @@ public partial class QuadGame : MonoBehaviour
 												if (Globals.Global.soundsOn) {
 													audioSource.PlayOneShot (menuCancel);
 												}
-												inputTime = 10;
+												inputTime = inputTimeStop;
 											} else {
 												Globals.Global.playerChar = cursor + 1;
 												// When fv is 1, playerChar is offset by 100; for
@@ -615,7 +615,7 @@ public partial class QuadGame : MonoBehaviour
 												if (Globals.Global.soundsOn) {
 													audioSource.PlayOneShot (menuConfirm);
 												}
-												inputTime = 10;
+												inputTime = inputTimeStop;
 
 												// Online play skips opponent choice. The player's
 												// own character is also used as cardNPC, and the
@@ -629,7 +629,7 @@ public partial class QuadGame : MonoBehaviour
 												SetDeckSelectionCards ();
 												deckChooseInterface.transform.FindChild ("Main Label").GetComponent<Text> ().text = "Select Deck";
 												deckChooseInterface.transform.FindChild ("Slot5").transform.FindChild ("Name").GetComponent<Text> ().text = "Manual";
-													inputTime = 10;
+													inputTime = inputTimeStop;
 												} else {
 													chooseChar.SetActive (false);
 													chooseOpponent.SetActive (true);
@@ -651,7 +651,7 @@ public partial class QuadGame : MonoBehaviour
 								audioSource.PlayOneShot (menuCancel);
 							}
 							cursor = 0;
-							inputTime = 10;
+							inputTime = inputTimeStop;
 							quadState = CardGameState.title;
 							fallingCards.SetActive (true);
 							UpdateDeckCursor ();
@@ -691,7 +691,7 @@ public partial class QuadGame : MonoBehaviour
 						if (Globals.Global.soundsOn) {
 							audioSource.PlayOneShot (menuClick);
 						}
-						inputTime = 10;
+						inputTime = inputTimeStop;
 					}
 
 					if (vert > 0.3f) {
@@ -703,7 +703,7 @@ public partial class QuadGame : MonoBehaviour
 						if (Globals.Global.soundsOn) {
 							audioSource.PlayOneShot (menuClick);
 						}
-						inputTime = 10;
+						inputTime = inputTimeStop;
 					}
 
 					if (Input.GetButton ("btnA") || Input.GetMouseButtonUp (0) && touchTime > 0) {
@@ -715,11 +715,11 @@ public partial class QuadGame : MonoBehaviour
 									}
 									cursor = 0;
 									deckChooseInterface.SetActive (false);
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									quadState = CardGameState.chooseCharacter;
 									UpdateDeckCursor ();
 
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									chooseChar.SetActive (true);
 									UpdateCharChoiceCursor ();
 
@@ -738,7 +738,7 @@ public partial class QuadGame : MonoBehaviour
 										}	
 										deckChooseInterface.SetActive (false);
 										cardChoose.SetActive (false);
-										inputTime = 10;
+										inputTime = inputTimeStop;
 										netController.SetActive (true);
 										quadState = CardGameState.matchwaiting;
 										ResetScores ();
@@ -754,7 +754,7 @@ public partial class QuadGame : MonoBehaviour
 										if (Globals.Global.soundsOn) {
 											audioSource.PlayOneShot (menuCancel);
 										}
-										inputTime = 10;
+										inputTime = inputTimeStop;
 									}
 							} else if (cursor == 1) {
 									bool workingDeck = true;
@@ -769,7 +769,7 @@ public partial class QuadGame : MonoBehaviour
 									}	
 									deckChooseInterface.SetActive (false);
 									cardChoose.SetActive (false);
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									netController.SetActive (true);
 									quadState = CardGameState.matchwaiting;
 									ResetScores ();
@@ -783,7 +783,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuCancel);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 								}
 								} else if (cursor == 2) {
 									bool workingDeck = true;
@@ -798,7 +798,7 @@ public partial class QuadGame : MonoBehaviour
 									}	
 									deckChooseInterface.SetActive (false);
 									cardChoose.SetActive (false);
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									netController.SetActive (true);
 									quadState = CardGameState.matchwaiting;
 									ResetScores ();
@@ -812,7 +812,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuCancel);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 								}
 								} else if (cursor == 3) {
 									bool workingDeck = true;
@@ -827,7 +827,7 @@ public partial class QuadGame : MonoBehaviour
 									}	
 									deckChooseInterface.SetActive (false);
 									cardChoose.SetActive (false);
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									netController.SetActive (true);
 									quadState = CardGameState.matchwaiting;
 									ResetScores ();
@@ -841,7 +841,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuCancel);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 								}
 								} else if (cursor == 4) {
 									bool workingDeck = true;
@@ -856,7 +856,7 @@ public partial class QuadGame : MonoBehaviour
 									}	
 									deckChooseInterface.SetActive (false);
 									cardChoose.SetActive (false);
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									netController.SetActive (true);
 									quadState = CardGameState.matchwaiting;
 									ResetScores ();
@@ -870,13 +870,13 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuCancel);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 								}
 								} else if (cursor == 5) {
 								if (Globals.Global.soundsOn) {
 									audioSource.PlayOneShot (menuConfirm);
 								}
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								deckChooseInterface.SetActive (false);
 								cursor = 0;
 								UpdateDeckCursor ();
@@ -894,7 +894,7 @@ public partial class QuadGame : MonoBehaviour
 									audioSource.PlayOneShot (menuCancel);
 								}
 								cursor = 0;
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								quadState = CardGameState.chooseOpponent;
 								UpdateDeckCursor ();
 								chooseOpponent.SetActive (true);
@@ -914,7 +914,7 @@ public partial class QuadGame : MonoBehaviour
 									chooseOpponent.SetActive (false);
 									deckChooseInterface.SetActive (false);
 									cardChoose.SetActive (false);
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									
 									
 									ResetScores ();
@@ -934,7 +934,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuCancel);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 								}
 					} else if (cursor == 1) {
 								bool workingDeck = true;
@@ -950,7 +950,7 @@ public partial class QuadGame : MonoBehaviour
 									chooseOpponent.SetActive (false);
 									deckChooseInterface.SetActive (false);
 									cardChoose.SetActive (false);
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									
 									
 									ResetScores ();
@@ -968,7 +968,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuCancel);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 								}
 					} else if (cursor == 2) {
 								bool workingDeck = true;
@@ -984,7 +984,7 @@ public partial class QuadGame : MonoBehaviour
 									chooseOpponent.SetActive (false);
 									deckChooseInterface.SetActive (false);
 									cardChoose.SetActive (false);
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									
 									
 									ResetScores ();
@@ -1002,7 +1002,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuCancel);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 								}
 					} else if (cursor == 3) {
 								bool workingDeck = true;
@@ -1018,7 +1018,7 @@ public partial class QuadGame : MonoBehaviour
 									chooseOpponent.SetActive (false);
 									deckChooseInterface.SetActive (false);
 									cardChoose.SetActive (false);
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									
 									
 									ResetScores ();
@@ -1036,7 +1036,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuCancel);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 								}
 					} else if (cursor == 4) {
 								bool workingDeck = true;
@@ -1052,7 +1052,7 @@ public partial class QuadGame : MonoBehaviour
 									chooseOpponent.SetActive (false);
 									deckChooseInterface.SetActive (false);
 									cardChoose.SetActive (false);
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									
 									
 									ResetScores ();
@@ -1070,13 +1070,13 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuCancel);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 								}
 					} else if (cursor == 5) {
 								if (Globals.Global.soundsOn) {
 									audioSource.PlayOneShot (menuConfirm);
 								}
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								deckChooseInterface.SetActive (false);
 								cursor = 0;
 								UpdateDeckCursor ();
@@ -1097,11 +1097,11 @@ public partial class QuadGame : MonoBehaviour
 									}
 									deckChooseInterface.SetActive (false);
 									cursor = 0;
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									quadState = CardGameState.chooseCharacter;
 									UpdateDeckCursor ();
 
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									chooseChar.SetActive (true);
 									chooseOpponent.SetActive (false);
 									UpdateCharChoiceCursor ();
@@ -1110,7 +1110,7 @@ public partial class QuadGame : MonoBehaviour
 									audioSource.PlayOneShot (menuCancel);
 								}
 								cursor = 0;
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								quadState = CardGameState.chooseOpponent;
 								UpdateDeckCursor ();
 								chooseOpponent.SetActive (true);
@@ -1164,7 +1164,7 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 						}
 
 						if (vert > 0.3f) {
@@ -1176,7 +1176,7 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 						}
 
 						if (Input.GetButton ("btnA") || Input.GetMouseButtonUp (0) && touchTime > 0) {
@@ -1187,7 +1187,7 @@ public partial class QuadGame : MonoBehaviour
 									}
 									cursor = 0;
 			
-									inputTime = 10;
+									inputTime = inputTimeStop;
 										quadState = CardGameState.chooseCharacter;
 										chooseChar.SetActive (true);
 										chooseOpponent.SetActive (false);
@@ -1204,47 +1204,47 @@ public partial class QuadGame : MonoBehaviour
 									// Plays the chosen opponent's opening voice line on
 									// voiceSource, and only when sounds are enabled.
 									switch (Globals.Global.cardNPC) {
-									case 1:
+									case Globals.Global.PRINCESS:
 										if (Globals.Global.soundsOn) {
 											voiceSource.PlayOneShot (princessOpen);
 										}
 										break;
-									case 2:
+									case Globals.Global.RIK:
 										if (Globals.Global.soundsOn) {
 											voiceSource.PlayOneShot (rikOpen);
 										}
 										break;
-									case 3:
+									case Globals.Global.TOX:
 										if (Globals.Global.soundsOn) {
 											voiceSource.PlayOneShot (toxOpen);
 										}
 										break;
-									case 4:
+									case Globals.Global.LAWRENCE:
 										if (Globals.Global.soundsOn) {
 											voiceSource.PlayOneShot (lawrenceOpen);
 										}
 										break;
-									case 5:
+									case Globals.Global.SONYA:
 										if (Globals.Global.soundsOn) {
 											voiceSource.PlayOneShot (sonyaOpen);
 										}
 										break;
-									case 6:
+									case Globals.Global.LUX:
 										if (Globals.Global.soundsOn) {
 											voiceSource.PlayOneShot (luxOpen);
 										}
 										break;
-									case 7:
+									case Globals.Global.SYX:
 										if (Globals.Global.soundsOn) {
 											voiceSource.PlayOneShot (syxOpen);
 										}
 										break;
-									case 8:
+									case Globals.Global.VAX:
 										if (Globals.Global.soundsOn) {
 											voiceSource.PlayOneShot (vaxOpen);
 										}
 										break;
-									case 9:
+									case Globals.Global.NIX:
 										if (Globals.Global.soundsOn) {
 											voiceSource.PlayOneShot (nixOpen);
 										}
@@ -1258,7 +1258,7 @@ public partial class QuadGame : MonoBehaviour
 									deckChooseInterface.transform.FindChild ("Main Label").GetComponent<Text> ().text = "Select Deck";
 									deckChooseInterface.transform.FindChild ("Slot5").transform.FindChild ("Name").GetComponent<Text> ().text = "Manual";
 
-									inputTime = 10;
+									inputTime = inputTimeStop;
 								
 									
 
@@ -1275,7 +1275,7 @@ public partial class QuadGame : MonoBehaviour
 								audioSource.PlayOneShot (menuCancel);
 							}
 							cursor = 0;
-							inputTime = 10;
+							inputTime = inputTimeStop;
 							quadState = CardGameState.chooseCharacter;
 							chooseChar.SetActive (true);
 							chooseOpponent.SetActive (false);
@@ -1328,7 +1328,7 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 							// The second assignment wins, so a hover here debounces for 3 frames.
 							inputTime = 3;
 							Globals.Global.mouseSlotOver = -1;
@@ -1344,7 +1344,7 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 						}
 
 						if (vert > 0.3f) {
@@ -1356,14 +1356,14 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 						}
 
 						if (Input.GetButton ("btnA") || Input.GetMouseButtonUp (0) && touchTime > 0) {
 							if (inputTime == 0) {
 								if (cursor == 0) {
-									Globals.Global.playerChar = 1;
-									Globals.Global.cardNPC = 1;
+									Globals.Global.playerChar = Globals.Global.PRINCESS;
+									Globals.Global.cardNPC = Globals.Global.PRINCESS;
 									cursor = 0;
 									// Local play clears playingOnline first, so the branch that
 									// follows always sets skillsAllowed to true.
@@ -1376,7 +1376,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuConfirm);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									chooseChar.SetActive (true);
 									UpdateCharChoiceCursor ();
 									quadState = CardGameState.chooseCharacter;
@@ -1385,8 +1385,8 @@ public partial class QuadGame : MonoBehaviour
 								// Otherwise the version screen opens instead.
 								if (Globals.Global.readVer == Globals.Global.thisVer) {
 
-										Globals.Global.playerChar = 1;
-										Globals.Global.cardNPC = 1;
+										Globals.Global.playerChar = Globals.Global.PRINCESS;
+										Globals.Global.cardNPC = Globals.Global.PRINCESS;
 										// Online play sets playingOnline first, so the branch that
 										// follows always sets skillsAllowed to false.
 										Globals.Global.playingOnline = true;
@@ -1399,7 +1399,7 @@ public partial class QuadGame : MonoBehaviour
 										if (Globals.Global.soundsOn) {
 											audioSource.PlayOneShot (menuConfirm);
 										}
-										inputTime = 10;
+										inputTime = inputTimeStop;
 										chooseChar.SetActive (true);
 										UpdateCharChoiceCursor ();
 										quadState = CardGameState.chooseCharacter;
@@ -1410,7 +1410,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuCancel);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 
 									
 									versionInfo.SetActive(true);
@@ -1422,7 +1422,7 @@ public partial class QuadGame : MonoBehaviour
 										audioSource.PlayOneShot (menuConfirm);
 									}
 									deckChooseInterface.SetActive (true);
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									deckChooseInterface.transform.FindChild ("Main Label").GetComponent<Text> ().text = "Deck Setup";
 									deckChooseInterface.transform.FindChild ("Slot5").transform.FindChild ("Name").GetComponent<Text> ().text = "Browse";
 									quadState = CardGameState.deckchoose;
@@ -1433,7 +1433,7 @@ public partial class QuadGame : MonoBehaviour
 								if (Globals.Global.soundsOn) {
 									audioSource.PlayOneShot (menuConfirm);
 								}
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								charactersScreen.SetActive (true);
 								UpdateBioChoice ();
 								quadState = CardGameState.charBrowse;
@@ -1443,7 +1443,7 @@ public partial class QuadGame : MonoBehaviour
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuConfirm);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									helpScreen.SetActive (true);
 									quadState = CardGameState.credits;
 								} else if (cursor == 5) {
@@ -1455,7 +1455,7 @@ public partial class QuadGame : MonoBehaviour
 										Globals.Global.soundsOn = false;
 										
 										cardChoose.transform.FindChild ("Array").transform.FindChild ("Slot5").transform.FindChild ("Name").GetComponent<Text> ().text = "Audio: Music Only";
-										inputTime = 10;
+										inputTime = inputTimeStop;
 										if (Globals.Global.soundsOn) {
 											audioSource.PlayOneShot (menuConfirm);
 										}
@@ -1464,7 +1464,7 @@ public partial class QuadGame : MonoBehaviour
 										Globals.Global.musicOn = false;
 										MusicManager.instance.PlayMusic (Globals.Global.CURRMUSIC, 0);
 										cardChoose.transform.FindChild ("Array").transform.FindChild ("Slot5").transform.FindChild ("Name").GetComponent<Text> ().text = "Audio: Effects Only";
-										inputTime = 10;
+										inputTime = inputTimeStop;
 										if (Globals.Global.soundsOn) {
 											audioSource.PlayOneShot (menuConfirm);
 										}
@@ -1474,7 +1474,7 @@ public partial class QuadGame : MonoBehaviour
 										Globals.Global.musicOn = false;
 										MusicManager.instance.PlayMusic (Globals.Global.CURRMUSIC, 0);
 										cardChoose.transform.FindChild ("Array").transform.FindChild ("Slot5").transform.FindChild ("Name").GetComponent<Text> ().text = "Audio: None";
-										inputTime = 10;
+										inputTime = inputTimeStop;
 										if (Globals.Global.soundsOn) {
 											audioSource.PlayOneShot (menuConfirm);
 										}
@@ -1483,7 +1483,7 @@ public partial class QuadGame : MonoBehaviour
 										Globals.Global.musicOn = true;
 										MusicManager.instance.PlayMusic (Globals.Global.CURRMUSIC, 0);
 										cardChoose.transform.FindChild ("Array").transform.FindChild ("Slot5").transform.FindChild ("Name").GetComponent<Text> ().text = "Audio: All On";
-										inputTime = 10;
+										inputTime = inputTimeStop;
 										if (Globals.Global.soundsOn) {
 											audioSource.PlayOneShot (menuConfirm);
 										}
@@ -1531,13 +1531,13 @@ public partial class QuadGame : MonoBehaviour
 										MusicManager.instance.PlayMusic (Globals.Global.CURRMUSIC, 0);
 									}
 					SaveLoad.Save (1);
-							inputTime = 10;
+							inputTime = inputTimeStop;
 									
 									} else if (cursor == 7) {
 									if (Globals.Global.soundsOn) {
 										audioSource.PlayOneShot (menuCancel);
 									}
-									inputTime = 10;
+									inputTime = inputTimeStop;
 									// On Android the process is killed directly. Other platforms
 									// use Application.Quit.
 									if (Application.platform == RuntimePlatform.Android) {
@@ -1606,7 +1606,7 @@ public partial class QuadGame : MonoBehaviour
 					if (Globals.Global.soundsOn) {
 						audioSource.PlayOneShot (menuClick);
 					}
-					inputTime = 10;
+					inputTime = inputTimeStop;
 
 					UpdatePlayerCardList ();
 				}
@@ -1631,7 +1631,7 @@ public partial class QuadGame : MonoBehaviour
 					if (Globals.Global.soundsOn) {
 						audioSource.PlayOneShot (menuClick);
 					}
-					inputTime = 10;
+					inputTime = inputTimeStop;
 
 					UpdatePlayerCardList ();
 				}
@@ -1666,46 +1666,46 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 							UpdatePlayerCardList ();
 							Globals.Global.pSkillUsed = true;
 									// Only playerChar values 1 to 9 set a skill flag. Rik also
 									// calls SetRikCard immediately.
 									switch (Globals.Global.playerChar) {
 										
-										case 1:
+										case Globals.Global.PRINCESS:
 											Globals.Global.sPrincess = true;
 											
 											break;
-										case 2:
+										case Globals.Global.RIK:
 											Globals.Global.sRik = true;
 											SetRikCard ();
 											break;
-										case 3:
+										case Globals.Global.TOX:
 											Globals.Global.sTox = true;
 											
 											break;
-										case 4:
+										case Globals.Global.LAWRENCE:
 											Globals.Global.sLaw = true;
 											
 											break;
-										case 5:
+										case Globals.Global.SONYA:
 											Globals.Global.sSonya = true;
 											
 											break;
-										case 6:
+										case Globals.Global.LUX:
 											Globals.Global.sLux = true;
 											
 											break;
-										case 7:
+										case Globals.Global.SYX:
 											Globals.Global.sSyx = true;
 											
 											break;
-										case 8:
+										case Globals.Global.VAX:
 											Globals.Global.sVax = true;
 											
 											break;
-										case 9:
+										case Globals.Global.NIX:
 											Globals.Global.sNix = true;
 											
 											break;
@@ -1749,7 +1749,7 @@ public partial class QuadGame : MonoBehaviour
 					if (Input.GetButton ("btnB") || Input.GetMouseButtonUp (1)) {
 						abandonConfirm.SetActive (true);
 						quadState = CardGameState.abandon;
-						inputTime = 10;
+						inputTime = inputTimeStop;
 					}
 				}
 				}
@@ -1777,7 +1777,7 @@ public partial class QuadGame : MonoBehaviour
 							if (currRow > 0) {
 								currRow--;
 								MoveCard ();
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								if (Globals.Global.soundsOn) {
 									audioSource.PlayOneShot (menuClick);
 								}
@@ -1788,7 +1788,7 @@ public partial class QuadGame : MonoBehaviour
 							if (currRow < 3) {
 								currRow++;
 								MoveCard ();
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								if (Globals.Global.soundsOn) {
 									audioSource.PlayOneShot (menuClick);
 								}
@@ -1799,7 +1799,7 @@ public partial class QuadGame : MonoBehaviour
 							if (currCol < 3) {
 								currCol++;
 								MoveCard ();
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								if (Globals.Global.soundsOn) {
 									audioSource.PlayOneShot (menuClick);
 								}
@@ -1810,7 +1810,7 @@ public partial class QuadGame : MonoBehaviour
 							if (currCol > 0) {
 								currCol--;
 								MoveCard ();
-								inputTime = 10;
+								inputTime = inputTimeStop;
 								if (Globals.Global.soundsOn) {
 									audioSource.PlayOneShot (menuClick);
 								}
@@ -1829,7 +1829,7 @@ public partial class QuadGame : MonoBehaviour
 						pCards [currCard].transform.GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);
 						pCards[currCard].transform.FindChild("Hover").GetComponent<HoverGlow>().SetActive();
 						UpdatePlayerCardList ();
-						inputTime = 10;
+						inputTime = inputTimeStop;
 						quadState = CardGameState.playerpick;
 						DrawDescription ();
 					}
@@ -1847,7 +1847,7 @@ public partial class QuadGame : MonoBehaviour
 							}
 
 							PlaceCard ();
-							inputTime = 10;
+							inputTime = inputTimeStop;
 
 							// Comparison state is reset after PlaceCard and before PlayerAttack,
 							// so the attack starts from the first test.
@@ -1899,7 +1899,7 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuFail);
 							}
-							inputTime = 10;
+							inputTime = inputTimeStop;
 						}
 					}
 				}

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 public partial class QuadGame : MonoBehaviour
 {
-    int maxCards = 41;
+    int maxCards = Globals.Global.MAXCARDS;
     const int inputTimeStop = 10;
     const int touchTimeStop = 8;
     const int boardLeft = 0;
@@ -134,7 +134,7 @@ public partial class QuadGame : MonoBehaviour
     float cursorDir = 1;
     float cursorFlash;
     float hintFlash;
-    public int inputTime = 10;
+    public int inputTime = inputTimeStop;
     public int touchTime;
     public int pauseTime = 30;
     public int selection = 1;
@@ -219,7 +219,7 @@ public partial class QuadGame : MonoBehaviour
             if (Globals.Global.soundsOn)
                 audioSource.PlayOneShot(menuClick);
             // Resets the input delay so the same click does not also act as the next input.
-            inputTime = 10;
+            inputTime = inputTimeStop;
             UpdatePlayerCardList();
         }
     }
@@ -232,7 +232,7 @@ public partial class QuadGame : MonoBehaviour
     {
         switch (Globals.Global.playerChar)
         {
-            case 1:
+            case Globals.Global.PRINCESS:
                 pAvatar.sprite = Resources.Load<Sprite>("Cards/QCardPrin1");
                 if (Globals.Global.skillsAllowed)
                 {
@@ -242,7 +242,7 @@ public partial class QuadGame : MonoBehaviour
                     Globals.Global.pSkillUsed = false;
                 }
                 return;
-            case 2:
+            case Globals.Global.RIK:
                 pAvatar.sprite = Resources.Load<Sprite>("Cards/QCardRik1");
                 if (Globals.Global.skillsAllowed)
                 {
@@ -252,7 +252,7 @@ public partial class QuadGame : MonoBehaviour
                     skillName.enabled = true;
                 }
                 return;
-            case 3:
+            case Globals.Global.TOX:
                 pAvatar.sprite = Resources.Load<Sprite>("Cards/QCardTox1");
                 if (Globals.Global.skillsAllowed)
                 {
@@ -262,7 +262,7 @@ public partial class QuadGame : MonoBehaviour
                     skillName.enabled = true;
                 }
                 return;
-            case 4:
+            case Globals.Global.LAWRENCE:
                 pAvatar.sprite = Resources.Load<Sprite>("Cards/QCardLawrence1");
                 if (Globals.Global.skillsAllowed)
                 {
@@ -272,7 +272,7 @@ public partial class QuadGame : MonoBehaviour
                     skillName.enabled = true;
                 }
                 return;
-            case 5:
+            case Globals.Global.SONYA:
                 pAvatar.sprite = Resources.Load<Sprite>("Cards/QCardSonya1");
                 if (Globals.Global.skillsAllowed)
                 {
@@ -282,7 +282,7 @@ public partial class QuadGame : MonoBehaviour
                     skillName.enabled = true;
                 }
                 return;
-            case 6:
+            case Globals.Global.LUX:
                 pAvatar.sprite = Resources.Load<Sprite>("Cards/QCardLux1");
                 if (Globals.Global.skillsAllowed)
                 {
@@ -292,7 +292,7 @@ public partial class QuadGame : MonoBehaviour
                     skillName.enabled = true;
                 }
                 return;
-            case 7:
+            case Globals.Global.SYX:
                 pAvatar.sprite = Resources.Load<Sprite>("Cards/QCardSyx1");
                 if (Globals.Global.skillsAllowed)
                 {
@@ -302,7 +302,7 @@ public partial class QuadGame : MonoBehaviour
                     skillName.enabled = true;
                 }
                 return;
-            case 8:
+            case Globals.Global.VAX:
                 pAvatar.sprite = Resources.Load<Sprite>("Cards/QCardVax1");
                 if (Globals.Global.skillsAllowed)
                 {
@@ -312,7 +312,7 @@ public partial class QuadGame : MonoBehaviour
                     skillName.enabled = true;
                 }
                 return;
-            case 9:
+            case Globals.Global.NIX:
                 pAvatar.sprite = Resources.Load<Sprite>("Cards/QCardNix1");
                 if (Globals.Global.skillsAllowed)
                 {
