@@ -12,13 +12,13 @@ public class MessageData: MonoBehaviour {
 	/// Broadcasts from the server. Only actor and card fields are set. The rest keep defaults such
 	/// as -1 and Global.netTime.
 	/// </summary>
-	public void SendTurn(int actor, int cS, int cP, int cID){
+	public void SendTurn(int actor, int cardSlot, int cardPos, int cardID){
 		
 		CardsMessage msg = new CardsMessage();
-		msg.cardSlot = cS;
-		msg.cardPos = cP; 
+		msg.cardSlot = cardSlot;
+		msg.cardPos = cardPos; 
 		msg.actor = actor;
-		msg.cardID = cID;
+		msg.cardID = cardID;
 
 		// Uses the same message id that SetupClient registers OnScore under.
 		NetworkServer.SendToAll(MyMsgType.Score, msg);

@@ -76,15 +76,14 @@ public class QuadCardList : MonoBehaviour
 	/// </summary>
 	public void SetCursor()
 	{
-		// The local named y holds the horizontal coordinate and z the vertical one. These are the
-		// anchored position of slot 0, at the top of the first column.
-		float y = -566.8f;
-		float z = 332f;
+		// The anchored position of slot 0, at the top of the first column.
+		float x = -566.8f;
+		float y = 332f;
 
 		// Get X value
-		y = y += 101.5f * (cursor / 6);
-		z = z -= 100.5f * (cursor % 6);
-		frame.transform.Find("Cursor").GetComponent<RectTransform>().anchoredPosition = new Vector2(y, z);
+		x += 101.5f * (cursor / 6);
+		y -= 100.5f * (cursor % 6);
+		frame.transform.Find("Cursor").GetComponent<RectTransform>().anchoredPosition = new Vector2(x, y);
 
 		// Only indices below 41 refer to cards, so only they read cardInventory and cardList.
 		// Index 41 gets the Return caption.

@@ -179,9 +179,9 @@ public partial class QuadGame : MonoBehaviour
     }
 
     /// <summary>
-    /// The rw values are stored as r1 to r6 for later use; any left out stay 0.
+    /// The rewards are stored as r1 to r6 for later use; any left out stay 0.
     /// </summary>
-    public void SetupGame(string fn, int rw1 = 0, int rw2 = 0, int rw3 = 0, int rw4 = 0, int rw5 = 0, int rw6 = 0)
+    public void SetupGame(string name, int reward1 = 0, int reward2 = 0, int reward3 = 0, int reward4 = 0, int reward5 = 0, int reward6 = 0)
     {
         Initialize();
         cursor = 0;
@@ -189,12 +189,12 @@ public partial class QuadGame : MonoBehaviour
         foeName = LookUpFoeName();
         foeTimer = 0;
         foeNameLabel.GetComponent<Text>().text = foeName.ToString();
-        r1 = rw1;
-        r2 = rw2;
-        r3 = rw3;
-        r4 = rw4;
-        r5 = rw5;
-        r6 = rw6;
+        r1 = reward1;
+        r2 = reward2;
+        r3 = reward3;
+        r4 = reward4;
+        r5 = reward5;
+        r6 = reward6;
         fullObj.SetActive(true);
         cardChoose.SetActive(true);
         cardPicker.SetActive(false);

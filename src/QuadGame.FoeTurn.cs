@@ -617,7 +617,6 @@ public partial class QuadGame : MonoBehaviour
                             move.spot = spot;
                             move.weight = 0;
                             int aiw = 0;
-                            int cardTes = 0;
                             // Each candidate pair is played out SIMMAX times with random follow-up
                             // moves. Its weight is the sum of AIWin over those games plus small
                             // random nudges from the opening capture.
@@ -662,17 +661,16 @@ public partial class QuadGame : MonoBehaviour
                                     cpyCard.isPlaced = fHand[k].isPlaced;
                                     cpyHand.Add(cpyCard);
                                 }
-                                cardTes = i;
                                 
-                                hypoBoard[spot % 4][spot / 4].Set(cpyHand[cardTes].id);
+                                hypoBoard[spot % 4][spot / 4].Set(cpyHand[i].id);
                                 hypoBoard[spot % 4][spot / 4].Claim = QuadCardData.OWNERTYPE.Opponent;
-                                cpyHand[cardTes].isPlaced = true;
-                                hypoBoard[spot % 4][spot / 4].OriginalOwner = cpyHand[cardTes].OriginalOwner;
-                                hypoBoard[spot % 4][spot / 4].HandSlot = cpyHand[cardTes].HandSlot;
+                                cpyHand[i].isPlaced = true;
+                                hypoBoard[spot % 4][spot / 4].OriginalOwner = cpyHand[i].OriginalOwner;
+                                hypoBoard[spot % 4][spot / 4].HandSlot = cpyHand[i].HandSlot;
                                 // A winning opening adds 1 with a 1-in-8 chance. A losing one
                                 // subtracts 1 with a 1-in-2 chance. This makes losses weigh more
                                 // than captures.
-                                int cap = HypoCPUCap(spot, cpyHand[cardTes].id);
+                                int cap = HypoCPUCap(spot, cpyHand[i].id);
                                 if (cap == 1 && Random.Range(0, 8) == 1)
                                 {
                                     move.weight += 1;

@@ -51,142 +51,142 @@ public partial class QuadGame:MonoBehaviour {
 			// An id of 0 marks an empty square; filled squares are never suggested.
 			if (board[s%4][s/4].id == 0) {
 
-				int ranka, rankb, rankc, rankd;
-				ranka = rankb = rankc = rankd = 0;
+				int aboveClaim, belowClaim, leftClaim, rightClaim;
+				aboveClaim = belowClaim = leftClaim = rightClaim = 0;
 
 				for (int cd = 0; cd < pHand.Count; cd++) {
-					AIMOVE b = new AIMOVE ();
-					b.cardNo = cd;
-					b.spot = s;
-					b.weight = 0;
+					AIMOVE move = new AIMOVE ();
+					move.cardNo = cd;
+					move.spot = s;
+					move.weight = 0;
 					if (!pHand [cd].isPlaced) {
-						ranka = HintCheckAbove (s, cd);
-						rankb = HintCheckBelow (s, cd);
-						rankc = HintCheckToLeft (s, cd);
-						rankd = HintCheckToRight (s, cd);
+						aboveClaim = HintCheckAbove (s, cd);
+						belowClaim = HintCheckBelow (s, cd);
+						leftClaim = HintCheckToLeft (s, cd);
+						rightClaim = HintCheckToRight (s, cd);
 						// A negative result from any side check costs 100 points, so such a move
 						// sinks below every move without one.
-						if (ranka >= 0 && rankb >= 0 && rankc >= 0 && rankd >= 0) {
-							b.weight++;
+						if (aboveClaim >= 0 && belowClaim >= 0 && leftClaim >= 0 && rightClaim >= 0) {
+							move.weight++;
 							// Each side ranked 1 adds 3, and adds 3 more when that side is also
 							// enclosed, so one side can give up to 6.
-							if (ranka == 1) {
-								b.weight+=3;
+							if (aboveClaim == 1) {
+								move.weight+=3;
 							}
-							if (rankb == 1) {
-								b.weight+=3;
+							if (belowClaim == 1) {
+								move.weight+=3;
 								}
-							if (rankc == 1) {
-								b.weight+=3;
+							if (leftClaim == 1) {
+								move.weight+=3;
 								}
-							if (rankd == 1) {
-								b.weight+=3;
+							if (rightClaim == 1) {
+								move.weight+=3;
 							}
-							if (ranka == 1 && AboveEnclosed(s,cd)) {
-								b.weight+=3;
+							if (aboveClaim == 1 && AboveEnclosed(s,cd)) {
+								move.weight+=3;
 							}
-							if (rankb == 1 && BelowEnclosed(s,cd)) {
-								b.weight+=3;
+							if (belowClaim == 1 && BelowEnclosed(s,cd)) {
+								move.weight+=3;
 							}
-							if (rankc == 1 && LeftEnclosed(s,cd)) {
-								b.weight+=3;
+							if (leftClaim == 1 && LeftEnclosed(s,cd)) {
+								move.weight+=3;
 							}
-							if (rankd == 1 && RightEnclosed(s,cd)) {
-								b.weight+=3;
+							if (rightClaim == 1 && RightEnclosed(s,cd)) {
+								move.weight+=3;
 							}
 						} else {
-							b.weight -= 100;
+							move.weight -= 100;
 						}
 						// Next to an empty square a high corner (5 or more) scores and a low one
 						// (under 3) costs; next to a filled square low corners score instead.
 						if (EmptyAbove(s,cd)) {
 							if (pHand[cd].TopLeft >= 5) {
-								b.weight++;
+								move.weight++;
 							} else if (pHand[cd].TopLeft < 3) {
-								b.weight--;
+								move.weight--;
 							}
 							if (pHand[cd].TopRight >= 5) {
-								b.weight++;
+								move.weight++;
 							} else if (pHand[cd].TopRight < 3) {
-								b.weight--;
+								move.weight--;
 							}
 						} else {
 							if (pHand[cd].TopLeft < 3) {
-								b.weight++;
+								move.weight++;
 							}
 							if (pHand[cd].TopRight < 3) {
-								b.weight++;
+								move.weight++;
 							}
 						}
 						if (EmptyBelow(s,cd)) {
 							if (pHand[cd].BottomLeft >= 5) {
-								b.weight++;
+								move.weight++;
 							} else if (pHand[cd].BottomLeft < 3) {
-								b.weight--;
+								move.weight--;
 							}
 							if (pHand[cd].BottomRight >= 5) {
-								b.weight++;
+								move.weight++;
 							} else if (pHand[cd].BottomRight < 3) {
-								b.weight--;
+								move.weight--;
 							}
 						} else {
 							if (pHand[cd].BottomLeft < 3) {
-								b.weight++;
+								move.weight++;
 							}
 							if (pHand[cd].BottomRight < 3) {
-								b.weight++;
+								move.weight++;
 							}
 						}
 						if (EmptyLeft(s,cd)) {
 							if (pHand[cd].TopLeft >= 5) {
-								b.weight++;
+								move.weight++;
 							} else if (pHand[cd].TopLeft < 3) {
-								b.weight--;
+								move.weight--;
 							}
 							if (pHand[cd].BottomLeft >= 5) {
-								b.weight++;
+								move.weight++;
 							} else if (pHand[cd].BottomLeft < 3) {
-								b.weight--;
+								move.weight--;
 							}
 						} else {
 							if (pHand[cd].TopLeft < 3) {
-								b.weight++;
+								move.weight++;
 							}
 							if (pHand[cd].BottomLeft < 3) {
-								b.weight++;
+								move.weight++;
 							}
 						}
 						if (EmptyRight(s,cd)) {
 							if (pHand[cd].TopRight >= 5) {
-								b.weight++;
+								move.weight++;
 							} else if (pHand[cd].TopRight < 3) {
-								b.weight--;
+								move.weight--;
 							}
 							if (pHand[cd].BottomRight >= 5) {
-								b.weight++;
+								move.weight++;
 							} else if (pHand[cd].BottomRight < 3) {
-								b.weight--;
+								move.weight--;
 							}
 						} else {
 							if (pHand[cd].TopRight < 3) {
-								b.weight++;
+								move.weight++;
 							}
 							if (pHand[cd].BottomRight < 3) {
-								b.weight++;
+								move.weight++;
 							}
 						}
 						// Weak cards are preferred for spending: a corner total under 15 adds 2,
 						// 15 to 21 adds 1, 23 or more costs 1, and exactly 22 is neutral.
-						int ttt = pHand[cd].TopLeft + pHand[cd].TopRight + pHand[cd].BottomLeft + pHand[cd].BottomRight;
-						if (ttt < 15) {
-							b.weight+=2;
-						} else if (ttt < 22) {
-							b.weight+=1;
-						} else if (ttt >= 23) {
-							b.weight-=1;
+						int cornerTotal = pHand[cd].TopLeft + pHand[cd].TopRight + pHand[cd].BottomLeft + pHand[cd].BottomRight;
+						if (cornerTotal < 15) {
+							move.weight+=2;
+						} else if (cornerTotal < 22) {
+							move.weight+=1;
+						} else if (cornerTotal >= 23) {
+							move.weight-=1;
 						}
 			
-						moves.Add (b);
+						moves.Add (move);
 					}
 				}
 			}

@@ -122,7 +122,7 @@ public partial class QuadGame : MonoBehaviour {
 		}
 	}
 
-	public void StartGame(string name, int playerDeck, int diffRating, int foe, int cpc, List<int> alwaysUse, List<int> cardPool, int gr1 = 0, int gr2 = 0, int gr3 = 0, int gr4 = 0, int gr5 = 0, int gr6 = 0) {
+	public void StartGame(string name, int playerDeck, int diffRating, int foe, int playerCharacter, List<int> alwaysUse, List<int> cardPool, int reward1 = 0, int reward2 = 0, int reward3 = 0, int reward4 = 0, int reward5 = 0, int reward6 = 0) {
 		SetupPlayer(playerDeck);
 		fallingCards.SetActive(false);
 		// The played counter goes up and is saved before the match begins, so a match left
@@ -137,13 +137,13 @@ public partial class QuadGame : MonoBehaviour {
 		foeName = LookUpFoeName();
 		difficulty = diffRating;
 		foeID = foe;
-		pc = cpc;
-		r1 = gr1;
-		r2 = gr2;
-		r3 = gr3;
-		r4 = gr4;
-		r5 = gr5;
-		r6 = gr6;
+		pc = playerCharacter;
+		r1 = reward1;
+		r2 = reward2;
+		r3 = reward3;
+		r4 = reward4;
+		r5 = reward5;
+		r6 = reward6;
 
 		// Foe IDs above 100 mark the metal variant. The offset is removed here so the switch below
 		// matches IDs 1 to 9, while foeID keeps the raw value stored above. For example, 104
@@ -316,9 +316,9 @@ public partial class QuadGame : MonoBehaviour {
 		// The loop counts down so RemoveAt never shifts an index not yet visited. It expects
 		// exactly ten entries in each of the three lists; fewer would throw.
 		for (int i = 9; i >= 0; i--) {
-			GameObject cTrans = pCards [i];
+			GameObject card = pCards [i];
 			pCards.RemoveAt (i);
-			Destroy (cTrans);
+			Destroy (card);
 			GameObject foe = fCards [i];
 			fCards.RemoveAt (i);
 			Destroy (foe);

@@ -167,7 +167,7 @@ public class SaveData{
 public static class SaveLoad {
 	public static SaveData data;
 	public static SaveData slot1;
-	public static DateTime f1;
+	public static DateTime slot1Time;
 
 	public static void Save(int slot = 1){
 
@@ -210,7 +210,7 @@ public static class SaveLoad {
 		slot1 = new SaveData();
 		slot1.PrepareSave();
 		// Tick 0 UTC plus playTime -1 mark an empty slot.
-		f1 = new DateTime(0L, DateTimeKind.Utc);
+		slot1Time = new DateTime(0L, DateTimeKind.Utc);
 		if(File.Exists(Application.persistentDataPath + "/QPQ.sav")){
 			SaveData peek = null;
 			try{
@@ -223,7 +223,7 @@ public static class SaveLoad {
 			}
 			// The timestamp is taken even when parsing failed, in which case slot1 holds the
 			// defaults.
-			f1 = File.GetLastWriteTimeUtc(Application.persistentDataPath + "/QPQ.sav");
+			slot1Time = File.GetLastWriteTimeUtc(Application.persistentDataPath + "/QPQ.sav");
 		}
 		else{
 			slot1.playTime = -1;

@@ -363,9 +363,9 @@ namespace Globals {
 			// Builds 100 entries so that card id i lives at cardList[i - 1].
 			for (int i = 0; i <= 99; i++) {
 				cardInventory.Add (false);
-				QuadCardData nn = new QuadCardData();
-				nn.Set(0);
-				cardList.Add (nn);
+				QuadCardData card = new QuadCardData();
+				card.Set(0);
+				cardList.Add (card);
 			}
 			for (int i = 0; i < 10; i++) {
 				deck1 [i] = i + 1;
