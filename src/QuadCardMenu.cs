@@ -9,8 +9,7 @@ using UnityEngine.UI;
 public class QuadCardMenu : MonoBehaviour
 {
 	/// <summary>
-	/// Debounce length in fixed steps after each accepted input. The same value is also used as the
-	/// deck length, so every deck loop walks ten slots.
+	/// Debounce length in fixed steps after each accepted input.
 	/// </summary>
 	private const int inputTimeStop = 10;
 	/// <summary>
@@ -156,7 +155,7 @@ public class QuadCardMenu : MonoBehaviour
 
 						// Counts the manual-deck slots that are still zero; zero means an empty
 						// slot.
-						for (int i = 0; i < inputTimeStop; i++)
+						for (int i = 0; i < 10; i++)
 						{
 							if (Globals.Global.manualDeck[i] == 0)
 							{
@@ -184,7 +183,7 @@ public class QuadCardMenu : MonoBehaviour
 						bool deckComplete = true;
 						int emptySpots = 0;
 
-						for (int i = 0; i < inputTimeStop; i++)
+						for (int i = 0; i < 10; i++)
 						{
 							if (Globals.Global.deck1[i] == 0)
 							{
@@ -209,7 +208,7 @@ public class QuadCardMenu : MonoBehaviour
 						bool deckComplete = true;
 						int emptySpots = 0;
 
-						for (int i = 0; i < inputTimeStop; i++)
+						for (int i = 0; i < 10; i++)
 						{
 							if (Globals.Global.deck2[i] == 0)
 							{
@@ -233,7 +232,7 @@ public class QuadCardMenu : MonoBehaviour
 						bool deckComplete = true;
 						int emptySpots = 0;
 
-						for (int i = 0; i < inputTimeStop; i++)
+						for (int i = 0; i < 10; i++)
 						{
 							if (Globals.Global.deck3[i] == 0)
 							{
@@ -257,7 +256,7 @@ public class QuadCardMenu : MonoBehaviour
 						bool deckComplete = true;
 						int emptySpots = 0;
 
-						for (int i = 0; i < inputTimeStop; i++)
+						for (int i = 0; i < 10; i++)
 						{
 							if (Globals.Global.deck4[i] == 0)
 							{
@@ -281,7 +280,7 @@ public class QuadCardMenu : MonoBehaviour
 						bool deckComplete = true;
 						int emptySpots = 0;
 
-						for (int i = 0; i < inputTimeStop; i++)
+						for (int i = 0; i < 10; i++)
 						{
 							if (Globals.Global.deck5[i] == 0)
 							{
@@ -319,7 +318,7 @@ public class QuadCardMenu : MonoBehaviour
 						// the fail sound.
 						if (list.cursor != 42)
 						{
-							for (int i = 0; i < inputTimeStop; i++)
+							for (int i = 0; i < 10; i++)
 							{
 								if (Globals.Global.manualDeck[i] == 0)
 								{
@@ -373,7 +372,7 @@ public class QuadCardMenu : MonoBehaviour
 							// The selection is invalid if the card is already in the deck or
 							// cardInventory marks it as not owned. Both cases fall through to the
 							// removal branch below.
-							for (int i = 0; i < inputTimeStop; i++)
+							for (int i = 0; i < 10; i++)
 							{
 								if (Globals.Global.manualDeck[i] == Globals.Global.cardList[list.cursor].id)
 								{
@@ -407,7 +406,7 @@ public class QuadCardMenu : MonoBehaviour
 								// Removal clears only the slot holding this card's id. For an
 								// unowned card that is not in the deck nothing matches, so no
 								// sound plays and only the debounce is set.
-								for (int i = 0; i < inputTimeStop; i++)
+								for (int i = 0; i < 10; i++)
 								{
 									if (Globals.Global.manualDeck[i] == Globals.Global.cardList[list.cursor].id)
 									{
@@ -443,7 +442,7 @@ public class QuadCardMenu : MonoBehaviour
 
 						if (list.cursor != 42)
 						{
-							for (int i = 0; i < inputTimeStop; i++)
+							for (int i = 0; i < 10; i++)
 							{
 								if (Globals.Global.deck1[i] == 0)
 								{
@@ -492,7 +491,7 @@ public class QuadCardMenu : MonoBehaviour
 
 							//make sure card is not previously chosen, or not owned, prior to adding
 							bool invalidSelection = false;
-							for (int i = 0; i < inputTimeStop; i++)
+							for (int i = 0; i < 10; i++)
 							{
 								if (Globals.Global.deck1[i] == Globals.Global.cardList[list.cursor].id)
 								{
@@ -521,7 +520,7 @@ public class QuadCardMenu : MonoBehaviour
 							//remove 
 							else
 							{
-								for (int i = 0; i < inputTimeStop; i++)
+								for (int i = 0; i < 10; i++)
 								{
 									if (Globals.Global.deck1[i] == Globals.Global.cardList[list.cursor].id)
 									{
@@ -557,7 +556,7 @@ public class QuadCardMenu : MonoBehaviour
 
 						if (list.cursor != 42)
 						{
-							for (int i = 0; i < inputTimeStop; i++)
+							for (int i = 0; i < 10; i++)
 							{
 								if (Globals.Global.deck2[i] == 0)
 								{
@@ -606,7 +605,7 @@ public class QuadCardMenu : MonoBehaviour
 
 							//make sure card is not previously chosen, or not owned, prior to adding
 							bool invalidSelection = false;
-							for (int i = 0; i < inputTimeStop; i++)
+							for (int i = 0; i < 10; i++)
 							{
 								if (Globals.Global.deck2[i] == Globals.Global.cardList[list.cursor].id)
 								{
@@ -635,7 +634,7 @@ public class QuadCardMenu : MonoBehaviour
 							//remove 
 							else
 							{
-								for (int i = 0; i < inputTimeStop; i++)
+								for (int i = 0; i < 10; i++)
 								{
 									if (Globals.Global.deck2[i] == Globals.Global.cardList[list.cursor].id)
 									{
@@ -671,7 +670,7 @@ public class QuadCardMenu : MonoBehaviour
 
 						if (list.cursor != 42)
 						{
-							for (int i = 0; i < inputTimeStop; i++)
+							for (int i = 0; i < 10; i++)
 							{
 								if (Globals.Global.deck3[i] == 0)
 								{
@@ -720,7 +719,7 @@ public class QuadCardMenu : MonoBehaviour
 
 							//make sure card is not previously chosen, or not owned, prior to adding
 							bool invalidSelection = false;
-							for (int i = 0; i < inputTimeStop; i++)
+							for (int i = 0; i < 10; i++)
 							{
 								if (Globals.Global.deck3[i] == Globals.Global.cardList[list.cursor].id)
 								{
@@ -749,7 +748,7 @@ public class QuadCardMenu : MonoBehaviour
 							//remove 
 							else
 							{
-								for (int i = 0; i < inputTimeStop; i++)
+								for (int i = 0; i < 10; i++)
 								{
 									if (Globals.Global.deck3[i] == Globals.Global.cardList[list.cursor].id)
 									{
@@ -785,7 +784,7 @@ public class QuadCardMenu : MonoBehaviour
 
 						if (list.cursor != 42)
 						{
-							for (int i = 0; i < inputTimeStop; i++)
+							for (int i = 0; i < 10; i++)
 							{
 								if (Globals.Global.deck4[i] == 0)
 								{
@@ -834,7 +833,7 @@ public class QuadCardMenu : MonoBehaviour
 
 							//make sure card is not previously chosen, or not owned, prior to adding
 							bool invalidSelection = false;
-							for (int i = 0; i < inputTimeStop; i++)
+							for (int i = 0; i < 10; i++)
 							{
 								if (Globals.Global.deck4[i] == Globals.Global.cardList[list.cursor].id)
 								{
@@ -863,7 +862,7 @@ public class QuadCardMenu : MonoBehaviour
 							//remove 
 							else
 							{
-								for (int i = 0; i < inputTimeStop; i++)
+								for (int i = 0; i < 10; i++)
 								{
 									if (Globals.Global.deck4[i] == Globals.Global.cardList[list.cursor].id)
 									{
@@ -899,7 +898,7 @@ public class QuadCardMenu : MonoBehaviour
 
 						if (list.cursor != 42)
 						{
-							for (int i = 0; i < inputTimeStop; i++)
+							for (int i = 0; i < 10; i++)
 							{
 								if (Globals.Global.deck5[i] == 0)
 								{
@@ -948,7 +947,7 @@ public class QuadCardMenu : MonoBehaviour
 
 							//make sure card is not previously chosen, or not owned, prior to adding
 							bool invalidSelection = false;
-							for (int i = 0; i < inputTimeStop; i++)
+							for (int i = 0; i < 10; i++)
 							{
 								if (Globals.Global.deck5[i] == Globals.Global.cardList[list.cursor].id)
 								{
@@ -977,7 +976,7 @@ public class QuadCardMenu : MonoBehaviour
 							//remove 
 							else
 							{
-								for (int i = 0; i < inputTimeStop; i++)
+								for (int i = 0; i < 10; i++)
 								{
 									if (Globals.Global.deck5[i] == Globals.Global.cardList[list.cursor].id)
 									{
@@ -1239,7 +1238,7 @@ public class QuadCardMenu : MonoBehaviour
 					bool deckComplete = true;
 					int emptySpots = 0;
 
-					for (int i = 0; i < inputTimeStop; i++)
+					for (int i = 0; i < 10; i++)
 					{
 						if (Globals.Global.manualDeck[i] == 0)
 						{
@@ -1251,7 +1250,7 @@ public class QuadCardMenu : MonoBehaviour
 					// Scans from slot 9 down to the last nonzero slot. If none is filled, the scan
 					// stops at slot 0.
 					int cursorSlot = -1;
-					int checkSlot = inputTimeStop - 1;
+					int checkSlot = 9;
 
 					//find the last filled slot
 					while (cursorSlot == -1)
@@ -1293,7 +1292,7 @@ public class QuadCardMenu : MonoBehaviour
 
 					if (list.cursor != 42)
 					{
-						for (int i = 0; i < inputTimeStop; i++)
+						for (int i = 0; i < 10; i++)
 						{
 							if (Globals.Global.manualDeck[i] == 0)
 							{
