@@ -28,7 +28,7 @@ public class MusicManager : MonoBehaviour {
 		
 		// audio sources
 		instance.musicSource = GameObject.Find ("Music Source").GetComponent<AudioSource> ();
-		instance.track = (Resources.Load<AudioClip>("Audio/Music/SongA"));
+		instance.track = Resources.Load<AudioClip>("Audio/Music/SongA");
 		// Awake relies on Global.ResetAll having run first, or switches is null; switch 93 is not
 		// checked here.
 		if (Global.switches [90]) {
@@ -70,25 +70,25 @@ public class MusicManager : MonoBehaviour {
 		if (Global.musicOn) {
 			switch (Global.CURRMUSIC) {
 			case Global.M_A:
-				instance.track = (Resources.Load<AudioClip>("Audio/Music/SongA"));
+				instance.track = Resources.Load<AudioClip>("Audio/Music/SongA");
 				instance.musicSource.clip = instance.track;
 				instance.musicSource.volume = 0.5f;
 				instance.musicSource.Play();
 				break;
 			case Global.M_B:
-				instance.track = (Resources.Load<AudioClip>("Audio/Music/SongB"));
+				instance.track = Resources.Load<AudioClip>("Audio/Music/SongB");
 				instance.musicSource.clip = instance.track;
 				instance.musicSource.volume = 0.5f;
 				instance.musicSource.Play();
 				break;	
 			case Global.M_C:
-				instance.track = (Resources.Load<AudioClip>("Audio/Music/SongC"));
+				instance.track = Resources.Load<AudioClip>("Audio/Music/SongC");
 				instance.musicSource.clip = instance.track;
 				instance.musicSource.volume = 0.45f;
 				instance.musicSource.Play();
 				break;
 			case Global.M_D:
-				instance.track = (Resources.Load<AudioClip>("Audio/Music/SongD"));
+				instance.track = Resources.Load<AudioClip>("Audio/Music/SongD");
 				instance.musicSource.clip = instance.track;
 				instance.musicSource.volume = 0.5f;
 				instance.musicSource.Play();

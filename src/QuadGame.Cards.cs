@@ -188,7 +188,7 @@ public partial class QuadGame : MonoBehaviour
         quadState = CardGameState.title;
         foeName = LookUpFoeName();
         foeTimer = 0;
-        foeNameLabel.GetComponent<Text>().text = foeName.ToString();
+        foeNameLabel.GetComponent<Text>().text = foeName;
         r1 = reward1;
         r2 = reward2;
         r3 = reward3;

@@ -295,7 +295,7 @@ public partial class QuadGame : MonoBehaviour {
     /// object for each card. The pool must hold at least 10 ids, or cardPool[i] throws.
     /// </summary>
     public void SetupFoe(string name, int diffRating, int foe, int wagerValue, List<int> alwaysUse, List<int> cardPool) {
-        QuadCardData card = new QuadCardData();
+        QuadCardData card;
         if (alwaysUse == null || alwaysUse.Count == 0) {
             alwaysUse = new List<int>();
         }

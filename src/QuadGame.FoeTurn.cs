@@ -157,7 +157,6 @@ public partial class QuadGame : MonoBehaviour
                 }
             }
             fCardBacks[currCard].SetActive(false);
-            spot = 0;
             test = false;
             // This is a start point for a linear probe that wraps from 15 back to 0. It stops at
             // the first empty square, so at least one square must be free.
@@ -185,10 +184,9 @@ public partial class QuadGame : MonoBehaviour
         {
             bool test = false;
             bool worst = false;
-            int spot = 0;
             // The scan begins at a random square and wraps, so ties between squares don't always
             // go to square 0. Coming back to start means a full lap found nothing.
-            spot = Random.Range(0, 16);
+            int spot = Random.Range(0, 16);
             int start = spot;
             while (!test)
             {
@@ -240,7 +238,6 @@ public partial class QuadGame : MonoBehaviour
             {
                 test = false;
                 worst = false;
-                spot = 0;
                 spot = Random.Range(0, 16);
                 start = spot;
                 while (!test)
@@ -298,7 +295,6 @@ public partial class QuadGame : MonoBehaviour
                         test = true;
                     }
                 }
-                spot = 0;
                 test = false;
                 spot = Random.Range(0, 16);
                 while (!test)
@@ -341,8 +337,7 @@ public partial class QuadGame : MonoBehaviour
                     int total = 0;
                     for (int i = 0; i < fHand.Count; i++)
                     {
-                        AIMOVE move;
-                        move = new AIMOVE();
+                        AIMOVE move = new AIMOVE();
                         move.cardNo = i;
                         move.spot = spot;
                         move.weight = 0;
@@ -611,8 +606,7 @@ public partial class QuadGame : MonoBehaviour
                     {
                         if (!fHand[i].isPlaced)
                         {
-                            AIMOVE move;
-                            move = new AIMOVE();
+                            AIMOVE move = new AIMOVE();
                             move.cardNo = i;
                             move.spot = spot;
                             move.weight = 0;
@@ -681,20 +675,17 @@ public partial class QuadGame : MonoBehaviour
                                 }
                                 while (!CheckForSimEnd())
                                 {
-                                    int simSlot2 = 0;
                                     test = false;
-                                    simSlot2 = Random.Range(0, 15);
+                                    int simSlot2 = Random.Range(0, 15);
                                     while (!test)
                                     {
                                         if (hypoBoard[simSlot2 % 4][simSlot2 / 4].id == 0)
                                         {
-                                            int rand1 = 0;
-                                            int rand2 = 0;
-                                            rand1 = Random.Range(0, 9);
+                                            int rand1 = Random.Range(0, 9);
                                             // Simulated player moves use a random card id from 1
                                             // to 38 on the first empty square found by a wrapping
                                             // probe.
-                                            rand2 = Random.Range(1, 39);
+                                            int rand2 = Random.Range(1, 39);
                                             hypoBoard[simSlot2 % 4][simSlot2 / 4].Set(rand2);
                                             hypoBoard[simSlot2 % 4][simSlot2 / 4].Claim = QuadCardData.OWNERTYPE.Player;
                                             hypoBoard[simSlot2 % 4][simSlot2 / 4].OriginalOwner = QuadCardData.OWNERTYPE.Player;
@@ -710,12 +701,11 @@ public partial class QuadGame : MonoBehaviour
                                     if (!CheckForSimEnd())
                                     {
                                         test = false;
-                                        int cardTest = 0;
                                         int winningCard = 0;
 										// The simulated foe plays a random unplaced card from its
 										// copied hand. The probe wraps over cpyHand, so a slot is
 										// found as long as one is left.
-										cardTest = Random.Range(0, 9);
+										int cardTest = Random.Range(0, 9);
                                         while (!test)
                                         {
                                             if (!cpyHand[cardTest].isPlaced)
@@ -733,7 +723,6 @@ public partial class QuadGame : MonoBehaviour
                                             }
                                         }
                                         winningCard = cardTest;
-                                        simSlot2 = 0;
                                         test = false;
 										simSlot2 = Random.Range(0, 15);
                                         while (!test)
@@ -745,7 +734,7 @@ public partial class QuadGame : MonoBehaviour
                                                 cpyHand[winningCard].isPlaced = true;
                                                 hypoBoard[simSlot2 % 4][simSlot2 / 4].OriginalOwner = QuadCardData.OWNERTYPE.Opponent;
                                                 hypoBoard[simSlot2 % 4][simSlot2 / 4].HandSlot = cpyHand[winningCard].HandSlot;
-                                                // These writes are overwritten at 715 by the chosen
+                                                // These writes are overwritten below by the chosen
                                                 // move, so the simulation leaves no trace in
                                                 // currRow/currCol.
                                                 currRow = simSlot2 / 4;

@@ -257,7 +257,7 @@ public partial class QuadGame : MonoBehaviour {
 		// Called after the switch so the foe gets the overridden name, difficulty and decks, with
 		// the offset already stripped.
 		SetupFoe(name, difficulty, foe, 0, alwaysUse, cardPool);
-		foeNameLabel.GetComponent<Text> ().text = name.ToString();
+		foeNameLabel.GetComponent<Text> ().text = name;
 		// The metal variant is shown only by tinting the lower gradient colour of the foe's name.
 		if (metal)
 		{
@@ -296,7 +296,6 @@ public partial class QuadGame : MonoBehaviour {
 			coin = UnityEngine.Random.Range(0, 2);
 		else
         {
-			coin = 0;
 			coin = Globals.Global.myNetID;
         }
 

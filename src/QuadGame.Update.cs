@@ -715,7 +715,6 @@ public partial class QuadGame : MonoBehaviour
 									}
 									cursor = 0;
 									deckChooseInterface.SetActive (false);
-									inputTime = inputTimeStop;
 									quadState = CardGameState.chooseCharacter;
 									UpdateDeckCursor ();
 
@@ -1097,7 +1096,6 @@ public partial class QuadGame : MonoBehaviour
 									}
 									deckChooseInterface.SetActive (false);
 									cursor = 0;
-									inputTime = inputTimeStop;
 									quadState = CardGameState.chooseCharacter;
 									UpdateDeckCursor ();
 
@@ -1328,8 +1326,6 @@ public partial class QuadGame : MonoBehaviour
 							if (Globals.Global.soundsOn) {
 								audioSource.PlayOneShot (menuClick);
 							}
-							inputTime = inputTimeStop;
-							// The second assignment wins, so a hover here debounces for 3 frames.
 							inputTime = 3;
 							Globals.Global.mouseSlotOver = -1;
 						}

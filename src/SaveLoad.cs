@@ -40,7 +40,7 @@ public class SaveData{
 	/// wins and 3 online wins give -10+12+3+1+1 = 7. The result can be negative.
 	/// </summary>
 	public void SetPlayerLevel(){
-		Globals.Global.playerLevel = 0 - 10;
+		Globals.Global.playerLevel = -10;
 		for(int i = 0; i < 99; i++){
 			if(Globals.Global.cardInventory[i]){
 				Globals.Global.playerLevel += 1;
