@@ -157,10 +157,10 @@ public class QuadCardList : MonoBehaviour
 		cardsSet = 0;
 		switch (state)
 		{
-			case (SETSTATE.browsing):
+			case SETSTATE.browsing:
 				frame.transform.Find("Label").GetComponent<Text>().text = "Viewing Card Collection";
 				break;
-			case (SETSTATE.deck1):
+			case SETSTATE.deck1:
 				// A slot counts as filled when its value is above zero. Zero marks an empty slot.
 				for (int i = 0; i < 10; i++)
 				{
@@ -171,7 +171,7 @@ public class QuadCardList : MonoBehaviour
 				}
 				frame.transform.Find("Label").GetComponent<Text>().text = "Building Deck #1 (" + cardsSet + " / 10)";
 				break;
-			case (SETSTATE.deck2):
+			case SETSTATE.deck2:
 				for (int i = 0; i < 10; i++)
 				{
 					if (Globals.Global.deck2[i] > 0)
@@ -181,7 +181,7 @@ public class QuadCardList : MonoBehaviour
 				}
 				frame.transform.Find("Label").GetComponent<Text>().text = "Building Deck #2 (" + cardsSet + " / 10)";
 				break;
-			case (SETSTATE.deck3):
+			case SETSTATE.deck3:
 				for (int i = 0; i < 10; i++)
 				{
 					if (Globals.Global.deck3[i] > 0)
@@ -191,7 +191,7 @@ public class QuadCardList : MonoBehaviour
 				}
 				frame.transform.Find("Label").GetComponent<Text>().text = "Building Deck #3 (" + cardsSet + " / 10)";
 				break;
-			case (SETSTATE.deck4):
+			case SETSTATE.deck4:
 				for (int i = 0; i < 10; i++)
 				{
 					if (Globals.Global.deck4[i] > 0)
@@ -201,7 +201,7 @@ public class QuadCardList : MonoBehaviour
 				}
 				frame.transform.Find("Label").GetComponent<Text>().text = "Building Deck #4 (" + cardsSet + " / 10)";
 				break;
-			case (SETSTATE.deck5):
+			case SETSTATE.deck5:
 				for (int i = 0; i < 10; i++)
 				{
 					if (Globals.Global.deck5[i] > 0)
@@ -211,7 +211,7 @@ public class QuadCardList : MonoBehaviour
 				}
 				frame.transform.Find("Label").GetComponent<Text>().text = "Building Deck #5 (" + cardsSet + " / 10)";
 				break;
-			case (SETSTATE.manual):
+			case SETSTATE.manual:
 				for (int i = 0; i < 10; i++)
 				{
 					if (Globals.Global.manualDeck[i] > 0)
@@ -443,10 +443,10 @@ public class QuadCardList : MonoBehaviour
 	{
 		switch (state)
 		{
-			case (SETSTATE.browsing):
+			case SETSTATE.browsing:
 				frame.transform.Find("Help").transform.Find("Action Text").GetComponent<Text>().text = "Close Collection Screen";
 				break;
-			case (SETSTATE.deck1):
+			case SETSTATE.deck1:
 				frame.transform.Find("Help").transform.Find("Action Text").GetComponent<Text>().text = "Go Back with Full Deck";
 				// A deck is complete only when none of its ten slots is 0.
 				bool deck1Complete = true;
@@ -479,7 +479,7 @@ public class QuadCardList : MonoBehaviour
 					frame.transform.Find("Help").transform.Find("Action Text").GetComponent<Text>().text = "Add Selected Card to Deck. <color=#FFDD33>Completed deck must have 10 cards.</color>";
 				}
 				break;
-			case (SETSTATE.deck2):
+			case SETSTATE.deck2:
 				bool deck2Complete = true;
 				int cards2 = 0;
 				for (int i = 0; i < 10; i++)
@@ -508,7 +508,7 @@ public class QuadCardList : MonoBehaviour
 					frame.transform.Find("Help").transform.Find("Action Text").GetComponent<Text>().text = "Add Selected Card to Deck. <color=#FFDD33>Completed deck must have 10 cards.</color>";
 				}
 				break;
-			case (SETSTATE.deck3):
+			case SETSTATE.deck3:
 				bool deck3Complete = true;
 				int cards3 = 0;
 				for (int i = 0; i < 10; i++)
@@ -535,7 +535,7 @@ public class QuadCardList : MonoBehaviour
 					frame.transform.Find("Help").transform.Find("Action Text").GetComponent<Text>().text = "Add Selected Card to Deck. <color=#FFDD33>Completed deck must have 10 cards.</color>";
 				}
 				break;
-			case (SETSTATE.deck4):
+			case SETSTATE.deck4:
 				bool deck4Complete = true;
 				int cards4 = 0;
 				for (int i = 0; i < 10; i++)
@@ -562,7 +562,7 @@ public class QuadCardList : MonoBehaviour
 					frame.transform.Find("Help").transform.Find("Action Text").GetComponent<Text>().text = "Add Selected Card to Deck. <color=#FFDD33>Completed deck must have 10 cards.</color>";
 				}
 				break;
-			case (SETSTATE.deck5):
+			case SETSTATE.deck5:
 				bool deck5Complete = true;
 				int cards5 = 0;
 				for (int i = 0; i < 10; i++)
@@ -589,7 +589,7 @@ public class QuadCardList : MonoBehaviour
 					frame.transform.Find("Help").transform.Find("Action Text").GetComponent<Text>().text = "Add Selected Card to Deck. <color=#FFDD33>Completed deck must have 10 cards.</color>";
 				}
 				break;
-			case (SETSTATE.manual):
+			case SETSTATE.manual:
 				// The manual deck uses the same completeness rule and the same texts as the five
 				// saved decks.
 				bool manualDeckComplete = true;
@@ -631,7 +631,7 @@ public class QuadCardList : MonoBehaviour
 	{
 		switch (state)
 		{
-			case (SETSTATE.browsing):
+			case SETSTATE.browsing:
 				// Indexes cardInventory with cursor directly, so cursor must be a valid inventory
 				// index whenever this runs in browsing.
 				if (!Globals.Global.cardInventory[cursor]) // if card is not yet obtained, display back of card and dehide it
@@ -696,7 +696,7 @@ public class QuadCardList : MonoBehaviour
 					bigCard.SetActive(true);
 				}
 				break;
-			case (SETSTATE.deck1):
+			case SETSTATE.deck1:
 				// Each deck slot i is drawn into "Deck Card i+1". A value of 0 shows the slot's
 				// back. Any other value v shows card v-1 from cardList.
 				for (int i = 0; i < 10; i++)
@@ -760,7 +760,7 @@ public class QuadCardList : MonoBehaviour
 					}
 				}
 				break;
-			case (SETSTATE.deck2):
+			case SETSTATE.deck2:
 				// Same drawing as for deck 1, reading deck2.
 				for (int i = 0; i < 10; i++)
 				{
@@ -819,7 +819,7 @@ public class QuadCardList : MonoBehaviour
 					}
 				}
 				break;
-			case (SETSTATE.deck3):
+			case SETSTATE.deck3:
 				// Same drawing as for deck 1, reading deck3.
 				for (int i = 0; i < 10; i++)
 				{
@@ -878,7 +878,7 @@ public class QuadCardList : MonoBehaviour
 					}
 				}
 				break;
-			case (SETSTATE.deck4):
+			case SETSTATE.deck4:
 				// Same drawing as for deck 1, reading deck4.
 				for (int i = 0; i < 10; i++)
 				{
@@ -937,7 +937,7 @@ public class QuadCardList : MonoBehaviour
 					}
 				}
 				break;
-			case (SETSTATE.deck5):
+			case SETSTATE.deck5:
 				// Same drawing as for deck 1, reading deck5.
 				for (int i = 0; i < 10; i++)
 				{
@@ -996,7 +996,7 @@ public class QuadCardList : MonoBehaviour
 					}
 				}
 				break;
-			case (SETSTATE.manual):
+			case SETSTATE.manual:
 				// Same drawing as for deck 1, reading manualDeck. Its entries also use 1-based
 				// card numbers with 0 for an empty slot.
 				for (int i = 0; i < 10; i++)

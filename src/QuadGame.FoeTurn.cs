@@ -142,7 +142,6 @@ public partial class QuadGame : MonoBehaviour
         if (difficulty <= 1)
         {
             bool test = false;
-            int currCard = 0;
             int spot = 0;
             while (!test)
             {
@@ -152,7 +151,6 @@ public partial class QuadGame : MonoBehaviour
                 currCard = Random.Range(0, 9);
                 if (!fHand[currCard].isPlaced)
                 {
-                    this.currCard = currCard;
                     test = true;
                 }
             }
