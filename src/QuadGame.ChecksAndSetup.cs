@@ -424,7 +424,7 @@ public partial class QuadGame : MonoBehaviour {
     }
     /// <summary>
     /// Lays out both hands as vertical columns. Card i sits at first.y + dealY * i, so with dealY =
-    /// -40 the third card (i = 2) is 80 units below the first.
+    /// -42 the third card (i = 2) is 84 units below the first.
     /// </summary>
     public bool DealCards(int card) {
         //Set card x and y
